@@ -1,0 +1,51 @@
+using System;
+using Lottery.Lib.Response;
+using Lottery.ThridPlatform.Checker;
+using Lottery.ThridPlatform.Platforms.Ag.Checker;
+using Lottery.ThridPlatform.Platforms.Ag.Dto;
+
+namespace Lottery.ThridPlatform.Platforms.Ag.Api
+{
+    // 参考：AG_API文档_7.0.docx，的“账号创建”
+    internal class CheckOrCreateGameAccout<TRequest, TResponse> : AgPlatformApiBase<TRequest, TResponse>
+        where TRequest : GameAccoutRequest
+        where TResponse : AgResult, new()
+    {
+        public CheckOrCreateGameAccout(AgSettings setting) : base(setting)
+        {
+        }
+
+        protected string Method => "lg";
+        protected override IModelChecker ModelChecker => new CheckGameAccoutRequest();
+
+        public override TResponse Execute()
+        {
+            var result = new TResponse();
+            try
+            {
+                var checkResult = ModelChecker.Check(Model);
+                if (checkResult.Code != Code.Success)
+                {
+                    result.SetResult(checkResult);
+                    return result;
+                }
+                var requestString = $"cagent={Setting.Cagent}" +
+                    $"/\\\\/loginname={Model.LoginName}" +
+                    $"/\\\\/method={Method}" +
+                    $"/\\\\/actype={Model.AcType}" +
+                    $"/\\\\/password={Model.Password}" +
+                    $"/\\\\/oddtype={Model.OddType}" +
+                    $"/\\\\/cur={Model.Cur}";
+                result = AgWebClient.GetRequestResult(Setting, requestString) as TResponse;
+            }
+            catch (Exception ex)
+            {
+                result.SetCode(Code.FailServer);
+                result.InnerMessage = ex.InnerException == null ? ex.Message : ex.InnerException.Message;
+            }
+
+            return result;
+        }
+    }
+
+}

@@ -1,0 +1,38 @@
+using Lottery.Lib.Extentions;
+using Lottery.Lib.Response;
+using Lottery.ThridPlatform.Checker;
+using ERR = Lottery.ThridPlatform.Resources.Errors;
+using Lottery.Api;
+using Lottery.ThridPlatform.Platforms.AoSheng.Dto;
+
+namespace Lottery.ThridPlatform.Platforms.AoSheng.Checker
+{
+    class CheckGetOrderRequest : IModelChecker
+    {
+        public Result Check(IModel model)
+        {
+            var result = new Result();
+
+            var request = model as GetOrderRequest;
+
+            if (request == null)
+            {
+                result.InnerMessage = "信息不可为空";
+            }
+            else if (string.IsNullOrWhiteSpace(request.AppKey))
+            {
+                result.InnerMessage = "【接口请求授权的唯一key】 必须传参";
+            }
+            else if (request.FlowNumber.IsNullOrWhiteSpace())
+            {
+                result.InnerMessage = "【流水号（代理生成）】 必须传参";
+            }
+            else
+            {
+                result.SetCode(Code.Success);
+            }
+
+            return result;
+        }
+    }
+}

@@ -1,0 +1,49 @@
+using Lottery.Lib.Response;
+using Lottery.ThridPlatform.Checker;
+using Lottery.ThridPlatform.Platforms.CR.Checker;
+using Lottery.ThridPlatform.Platforms.CR.Dto;
+using Lottery.ThridPlatform.Util;
+using System;
+
+namespace Lottery.ThridPlatform.Platforms.CR.Api
+{
+    /// <summary>
+    /// 取得玩家注单记录
+    /// </summary>
+    internal class AllWager : CRPlatformApiBase<AllWagerReq, Result<AllWagerResp>>
+    {
+        public AllWager(CRSetting setting) : base(setting)
+        {
+
+        }
+
+        protected IModelChecker ModelChecker => new AllWagerChecker();
+
+        public override Result<AllWagerResp> Execute()
+        {
+            Result<AllWagerResp> result = new Result<AllWagerResp>();
+            Result checkResult = this.ModelChecker.Check(base.Model);
+            if (checkResult.Code != Code.Success)
+            {
+                result.SetResult(checkResult);
+                throw new Exception(checkResult.InnerMessage);
+            }
+            string reqContent = CRApiTool.CreateReqString(Setting.MerchantId, Setting.AesKey, "ALLWager", Model);
+            string respContent = Http.Post(Setting.ApiUrl, reqContent, "application/json", "utf-8");
+            if (respContent == null)
+            {
+                result.InnerMessage = "没有返回任何信息";
+                throw new Exception(result.InnerMessage);
+            }
+            AllWagerResp resp = CRApiTool.ParseRespContent<AllWagerResp>(respContent, Setting.AesKey);
+            result.Value = resp;
+            if (resp.respcode == "0000")
+                result.SetCode(Code.Success);
+            else
+            {
+                result.SetCode(Code.Fail);
+            }
+            return result;
+        }
+    }
+}

@@ -1,0 +1,87 @@
+using Lottery.Lib.Response;
+using Lottery.ThridPlatform.Checker;
+using System;
+using Newtonsoft.Json;
+using Lottery.ThridPlatform.Platforms.KaiXuan.Dto;
+using Lottery.Lib.Extentions;
+
+namespace Lottery.ThridPlatform.Platforms.KaiXuan.Api
+{
+    class Transfer<TResponse> : KaiXuanPlatformApiBase<Dto.TransferRequest, TResponse>
+        where TResponse : Result<Response<TransferResponse>>, new()
+    {
+
+        public Transfer(KaiXuanSetting setting) : base(setting) { }
+        /// <summary>
+        /// 请求的地址url
+        /// </summary>
+        protected override String Url
+        {
+            get
+            {
+                return Setting.ApiUrl;
+            }
+        }
+
+        /// <summary>
+        /// 参数 验证类
+        /// </summary>
+        protected IModelChecker ModelChecker
+        {
+            get
+            {
+                return new CheckTransferRequest();
+            }
+        }
+
+        /// <summary>
+        /// 执行请求，获取响应
+        /// </summary>
+        /// <returns></returns>
+        public override TResponse Execute()
+        {
+            TResponse response = new TResponse();
+            Result res = ModelChecker.Check(Model);
+            if (res.Code != Code.Success)
+            {
+                response.SetResult(res);
+                return response;
+            }
+            try
+            {
+                string content = $"s={Model.S}&account={Model.Account}&money={Model.Money}&orderid={Model.Orderid}";
+                string contentGet = Get(Model.Timestamp, content);
+                if (contentGet.IsNullOrWhiteSpace())
+                {
+                    response.InnerMessage = "没有返回任何信息";
+                    return response;
+                }
+                Response<TransferResponse> repModel = JsonConvert.DeserializeObject<Response<TransferResponse>>(contentGet);
+                if (repModel == null)
+                {
+                    response.InnerMessage = "返回的json数据为空";
+                    return response;
+                }
+                if (repModel.D == null)
+                {
+                    response.InnerMessage = "返回的数据D为空";
+                    return response;
+                }
+                if (repModel.D.Code != "0")
+                {
+                    response.InnerMessage = $"转账错误信息:{repModel.D.Code},{GetErrorMsg.GetErrorMessage(repModel.D.Code)}";
+                    return response;
+                }
+                response.Value = repModel;
+                response.SetCode(Code.Success);
+            }
+            catch (Exception ex)
+            {
+                response.SetCode(Code.FailServer);
+                response.InnerMessage = ex.InnerException == null ? ex.Message : ex.InnerException.Message;
+            }
+
+            return response;
+        }
+    }
+}

@@ -1,0 +1,88 @@
+using Lottery.Lib.Response;
+using Lottery.ThridPlatform.Checker;
+using System;
+using Newtonsoft.Json;
+using Lottery.ThridPlatform.Platforms.KaiXuan.Dto;
+using Lottery.ThridPlatform.Platforms.KaiXuan.Checker;
+using Lottery.Lib.Extentions;
+
+namespace Lottery.ThridPlatform.Platforms.KaiXuan.Api
+{
+    class TransferStatus<TResponse> : KaiXuanPlatformApiBase<Dto.TransferStatusRequest, TResponse>
+        where TResponse : Result<TransferStatusResponse>, new()
+    {
+
+        public TransferStatus(KaiXuanSetting setting) : base(setting) { }
+        /// <summary>
+        /// 请求的地址url
+        /// </summary>
+        protected override String Url
+        {
+            get
+            {
+                return Setting.ApiUrl;
+            }
+        }
+
+        /// <summary>
+        /// 参数 验证类
+        /// </summary>
+        protected IModelChecker ModelChecker
+        {
+            get
+            {
+                return new CheckTransferStatusRequest();
+            }
+        }
+
+        /// <summary>
+        /// 执行请求，获取响应
+        /// </summary>
+        /// <returns></returns>
+        public override TResponse Execute()
+        {
+            TResponse response = new TResponse();
+            Result res = ModelChecker.Check(Model);
+            if (res.Code != Code.Success)
+            {
+                response.SetResult(res);
+                return response;
+            }
+            try
+            {
+                string content = $"s={Model.S}&orderid={Model.Orderid}";
+                string contentGet = Get(Model.Timestamp, content);
+                if (contentGet.IsNullOrWhiteSpace())
+                {
+                    response.InnerMessage = "没有返回任何信息";
+                    return response;
+                }
+                Response<TransferStatusResponse> repModel = JsonConvert.DeserializeObject<Response<TransferStatusResponse>>(contentGet);
+                if (repModel == null)
+                {
+                    response.InnerMessage = "返回的json数据为空";
+                    return response;
+                }
+                if (repModel.D == null)
+                {
+                    response.InnerMessage = "返回的数据D为空";
+                    return response;
+                }
+                if (repModel.D.Code != "0")
+                {
+                    response.InnerMessage = $"获取转账状态错误:{repModel.D.Code},{GetErrorMsg.GetErrorMessage(repModel.D.Code)}";
+                    return response;
+                }
+                response.Value = repModel.D;
+                response.SetCode(Code.Success);
+            }
+            catch (Exception ex)
+            {
+                response.SetCode(Code.FailServer);
+                response.InnerMessage = ex.InnerException == null ? ex.Message : ex.InnerException.Message;
+            }
+
+            return response;
+        }
+    }
+}

@@ -1,0 +1,70 @@
+using Lottery.Api;
+using Lottery.ThridPlatform.Checker;
+using Lottery.ThridPlatform.Platforms.KaiYuan.Dto;
+using Lottery.Lib.Response;
+using Lottery.Lib.Extentions;
+
+namespace Lottery.ThridPlatform.Platforms.KaiYuan.Checker
+{
+    internal class CheckLoginRequest : IModelChecker
+    {
+        public Result Check(IModel model)
+        {
+            var result = new Result();
+            var request = model as LoginRequest;
+
+            if (request == null)
+            {
+                result.InnerMessage = "登录信息不可为空";
+                return result;
+            }
+            else if (string.IsNullOrWhiteSpace(request.Agent))
+            {
+                result.InnerMessage = "【代理编号】 必须传参";
+                return result;
+            }
+            else if (request.Timestamp.IsNullOrWhiteSpace())
+            {
+                result.InnerMessage = "【时间戳】 必须传参";
+                return result;
+            }
+            else if (request.S.IsNullOrWhiteSpace())
+            {
+                result.InnerMessage = "【操作子类型】 必须传参";
+                return result;
+            }
+            else if (request.Account.IsNullOrWhiteSpace())
+            {
+                result.InnerMessage = "【会员帐号】 必须传参";
+                return result;
+            }
+            else if (request.Money.IsNullOrWhiteSpace())
+            {
+                result.InnerMessage = "【金额】 必须传参";
+                return result;
+            }
+            else if (request.Orderid.IsNullOrWhiteSpace())
+            {
+                result.InnerMessage = "【流水号】 必须传参";
+                return result;
+            }
+            else if (request.Ip.IsNullOrWhiteSpace())
+            {
+                result.InnerMessage = "【客户端请求IP】 必须传参";
+                return result;
+            }
+            else if (request.LineCode.IsNullOrWhiteSpace())
+            {
+                result.InnerMessage = "【代理下面的站点标识】 必须传参";
+                return result;
+            }
+            else if (request.KindID.IsNullOrWhiteSpace())
+            {
+                result.InnerMessage = "【游戏ID】 必须传参";
+                return result;
+            }
+            result.SetCode(Code.Success);
+            return result;
+        }
+    }
+}

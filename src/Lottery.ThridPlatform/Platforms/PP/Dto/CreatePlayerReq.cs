@@ -1,0 +1,12 @@
+using Lottery.Api;
+
+namespace Lottery.ThridPlatform.Platforms.PP.Dto
+{
+    internal class CreatePlayerReq : IModel
+    {
+        public string secureLogin { get; set; }
+        public string externalPlayerId { get; set; }
+        public string currency { get; set; }
+        public string hash { get; set; }
+    }
+}

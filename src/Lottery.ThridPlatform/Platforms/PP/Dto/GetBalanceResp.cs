@@ -1,0 +1,7 @@
+namespace Lottery.ThridPlatform.Platforms.PP.Dto
+{
+    internal class GetBalanceResp : PPResponse
+    {
+        public decimal balance { get; set; }
+    }
+}

@@ -1,0 +1,42 @@
+using System.Web;
+using Lottery.Api;
+using Lottery.Api.Http;
+using Lottery.ThridPlatform.Platforms.Vr.Crypto;
+using Lottery.Lib.Response;
+using Lottery.Lib.Security.Crypto;
+using Lottery.Lib.Extentions;
+using Lottery.Lib.Serializer;
+using Lottery.ThridPlatform.Util;
+using Lottery.ThridPlatform.Checker;
+using Lottery.ThridPlatform.Platforms.Vr.Checker;
+using System.Xml.Serialization;
+using Lottery.ThridPlatform.Platforms.Vr.Dto;
+
+namespace Lottery.ThridPlatform.Platforms.Vr.Api
+{
+    /// <summary>
+    /// 创建玩家
+    /// </summary>
+    /// <typeparam name="TRequest"></typeparam>
+    /// <typeparam name="TResponse"></typeparam>
+    internal class CreateUser<TRequest, TResponse> : VrPlatformPostApiBase<TRequest, TResponse, DefaultResponse>
+        where TRequest : IModel where TResponse : Lottery.Lib.Response.Result<DefaultResponse>, new()
+    {
+        public CreateUser(VrSettings setting) : base(setting) { }
+        protected override IModelChecker ModelChecker
+        {
+            get
+            {
+                return new UserRequestChecker();
+            }
+        }
+        protected override string Url
+        {
+            get
+            {
+                return Setting.RemoteUrl + "/Members/createUserAction.do";
+            }
+        }
+
+    }
+}

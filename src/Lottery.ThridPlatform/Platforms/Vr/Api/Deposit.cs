@@ -1,0 +1,71 @@
+using System;
+using System.Web;
+
+using Lottery.ThridPlatform.Util;
+using Lottery.ThridPlatform.Checker;
+using Lottery.ThridPlatform.Platforms.Vr.Checker;
+using Lottery.ThridPlatform.Platforms.Vr.Crypto;
+using Lottery.ThridPlatform.Platforms.Vr.Dto;
+
+using Lottery.Api;
+using Lottery.Api.Http;
+using Lottery.Lib.Serializer;
+using Lottery.Lib.Response;
+using Lottery.Lib.Security.Crypto;
+using Lottery.Lib.Extentions;
+
+namespace Lottery.ThridPlatform.Platforms.Vr.Api
+{
+    /// <summary>
+    /// 存款通知
+    /// </summary>
+    /// <typeparam name="TResponse"></typeparam>
+    internal class Deposit<TResponse> : VrPlatformApiBase<IModel, TResponse>
+       where TResponse : Result<string>, new()
+    {
+        public Deposit(VrSettings setting, string data) : base(setting)
+        {
+            _data = data;
+        }
+        string _data = string.Empty;
+        public Func<DepositRequest, Result> Callback { get; set; }
+        protected string Data
+        {
+            get { return HttpUtility.UrlDecode(_data); }
+        }
+
+        public override TResponse Execute()
+        {
+            TResponse response = new TResponse();
+            try
+            {
+                string params_value = Data;
+                if (string.IsNullOrWhiteSpace(params_value))
+                {
+                    response.InnerMessage = $"“params_value”属性值不能为空";
+                    return response;
+                }
+                DepositRequest request = SerializerProvider.Deserialize<DepositRequest>(params_value);
+                if (Callback != null)
+                {
+                    Result result = Callback(request);
+                    var data = result.ToDictionary(false, true);
+                    var dataStr = SerializerProvider.Serialize(data);
+                    var encryptStr = VrEncrypt.Encrypt(dataStr);
+                    response.Value = HttpUtility.UrlEncode(encryptStr);
+
+                    response.SetCode(Code.Success);
+                    return response;
+                }
+                response.InnerMessage = "没有回调方法";
+                response.Value = VrEncrypt.Encrypt($"errorCode = {VrCode.CallbackError.CodeId}");
+            }
+            catch (Exception e)
+            {
+                response.SetCode(Code.FailServer);
+                response.InnerMessage = e.InnerException == null ? e.Message : e.InnerException.Message;
+            }
+            return response;
+        }
+    }
+}

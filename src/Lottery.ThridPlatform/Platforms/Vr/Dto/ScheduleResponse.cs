@@ -1,0 +1,30 @@
+using System.Collections.Generic;
+
+namespace Lottery.ThridPlatform.Platforms.Vr.Dto
+{
+    public class ScheduleResponse
+    {
+        //追号记录总笔数
+        public int TotalRecords
+        {
+            get; set;
+        }
+        //读取的页码
+        public int RecordPage
+        {
+            get; set;
+        }
+
+        //每页读取的资料笔数
+        public int RecordCountPerPage
+        {
+            get; set;
+        }
+
+        //追号记录
+        public IList<ChaseRecord> Records
+        {
+            get; set;
+        }
+    }
+}

@@ -1,0 +1,66 @@
+using Lottery.Api.API.Base;
+using Lottery.Cache;
+using Lottery.Lib.Extentions;
+using Lottery.Lib.Net.Http.HttpClient;
+using Lottery.Lib.Response;
+using Lottery.Lib.Serializer;
+using Lottery.ThridPlatform.Checker;
+using Lottery.ThridPlatform.Platforms.YaBoLive.Checker;
+using Lottery.ThridPlatform.Platforms.YaBoLive.Dto;
+using Lottery.ThridPlatform.Platforms.YaBoLive.Helper;
+using Newtonsoft.Json;
+using System;
+
+namespace Lottery.ThridPlatform.Platforms.YaBoLive.Api
+{
+    class Login<TResponse> : YaBoLivePlatformApiBase<Lottery.Api.IModel, TResponse>
+         where TResponse : Lottery.Lib.Response.Result<Response<LoginResponse, LoginRequest>>, new()
+    {
+        public LoginRequest Model = null;
+
+        protected IModelChecker ModelChecker => new CheckLoginRequest();
+        protected override string Url => Setting.ApiUrl + "/api/merchant/forwardGame/v1";
+
+        public Login(YaBoLiveSetting setting) : base(setting) { }
+
+        public override TResponse Execute()
+        {
+            TResponse result = new TResponse();
+            var validate = ModelChecker.Check(Model);
+            if (validate.Code != Code.Success)
+            {
+                result.SetResult(validate);
+                throw new Exception(validate.InnerMessage);
+            }
+
+            var content = JsonConvert.SerializeObject(new
+            {
+                loginName = Setting.MerchantCode + Model.LoginName,
+                loginPassword = Model.LoginPassword,
+                deviceType = Model.DeviceType,
+                oddType = Model.OddType,
+                lang = Model.Lang,
+                backUrl = Model.BackUrl,
+                domain = Model.Domain,             ///平台方赋予的玩家在平台的域名 用于写cookie (如登录的代理和游戏商域名不同)
+                showExit = Model.ShowExit,
+                timestamp = Model.Timestamp
+            });
+
+            string json = Post(content);
+            if (json.IsNullOrWhiteSpace()) { result.InnerMessage = "没有返回任何信息"; throw new Exception(result.InnerMessage); }
+
+            var response = JsonConvert.DeserializeObject<Response<LoginResponse, LoginRequest>>(json);
+
+            if (response == null) { result.InnerMessage = "返回的json数据为空"; throw new Exception(result.InnerMessage); }
+            result.InnerMessage = response.Message;
+            result.Value = response;
+            if (response.Code != "200")
+            {
+                throw new Exception(response.Message);
+            }
+
+            result.SetCode(Code.Success);
+            return result;
+        }
+    }
+}

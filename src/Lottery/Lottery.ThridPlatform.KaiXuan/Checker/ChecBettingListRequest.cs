@@ -1,0 +1,52 @@
+using Lottery.Lib.Extentions;
+using Lottery.Lib.Response;
+using Lottery.ThridPlatform.Platforms.KaiXuan.Dto;
+
+namespace Lottery.ThridPlatform.Platforms.KaiXuan.Checker
+{
+    /// <summary>
+    /// 检查投注查询信息
+    /// </summary>
+    internal class ChecBettingListRequest : Lottery.ThridPlatform.Checker.IModelChecker
+    {
+        /// <summary>
+        /// 检查方法
+        /// </summary>
+        /// <param name="model">请求对象</param>
+        /// <returns>检查结果</returns>
+        public Result Check(Lottery.Api.IModel model)
+        {
+            Result result = new Result();
+            var m = model as BettingOrderRequest;
+            if (m == null)
+            {
+                result.InnerMessage = "登录信息不可为空";
+            }
+            else if (string.IsNullOrWhiteSpace(m.Agent))
+            {
+                result.InnerMessage = "【代理编号】 必须传参";
+            }
+            else if (m.Timestamp.IsNullOrWhiteSpace())
+            {
+                result.InnerMessage = "【时间戳】 必须传参";
+            }
+            else if (m.S.IsNullOrWhiteSpace())
+            {
+                result.InnerMessage = "【操作子类型】 必须传参";
+            }
+            else if (m.StartTime.IsNullOrWhiteSpace())
+            {
+                result.InnerMessage = "【开始时间】 必须传参";
+            }
+            else if (m.EndTime.IsNullOrWhiteSpace())
+            {
+                result.InnerMessage = "【结束时间】 必须传参";
+            }
+            else
+            {
+                result.SetCode(Lib.Response.Code.Success);
+            }
+            return result;
+        }
+    }
+}

@@ -1,0 +1,41 @@
+using Lottery.Api;
+using Lottery.Lib.Extentions;
+using Lottery.Lib.Response;
+using Lottery.ThridPlatform.Checker;
+using Lottery.ThridPlatform.Platforms.Tc.Dto;
+using System.Text.RegularExpressions;
+
+namespace Lottery.ThridPlatform.Platforms.Tc.Checker
+{
+    internal class CheckBalanceRequest : IModelChecker
+    {
+        public Result Check(IModel model)
+        {
+            var result = new Result();
+
+            var m = model as GetBalanceRequest;
+            if (m == null)
+            {
+                result.InnerMessage = "登录信息不可为空";
+            }
+            else if (string.IsNullOrWhiteSpace(m.Username))
+            {
+                result.InnerMessage = "【游戏账号的登录】 必须传参";
+            }
+            else
+            {
+                var regex = new Regex("^[A-Za-z0-9]{4,14}$");
+                if (!regex.IsMatch(m.Username))
+                {
+                    result.InnerMessage = "不能使用特殊字符，由 4 到 14 位数字或小写字母组成 ";
+                }
+                else if (m.Product_Type.IsNullOrWhiteSpace())
+                {
+                    result.InnerMessage = "【产品代码】 必须传参";
+                }
+                else result.SetCode(Code.Success);
+            }
+            return result;
+        }
+    }
+}

@@ -1,0 +1,50 @@
+using Lottery.Api;
+using Lottery.Lib.Response;
+using Lottery.ThridPlatform.Checker;
+
+namespace Lottery.ThridPlatform.Platforms.Tc
+{
+    internal class TcSettingChecker : ISettingChecker
+    {
+        public Result Check(ISettingModel model)
+        {
+            var result = new Result();
+
+            if (model == null)
+            {
+                result.InnerMessage = "ag参数 没有传参";
+            }
+            else
+            {
+                var agSetting = model as TcSettings;
+
+                if (agSetting == null)
+                {
+                    result.InnerMessage = "配置信息不可为空";
+                }
+                else if (!agSetting.Enable)
+                {
+                    result.InnerMessage = "【tc接入】 未开启";
+                }
+                else if (string.IsNullOrWhiteSpace(agSetting.ApiUrl))
+                {
+                    result.InnerMessage = "【接口地址】 必须传参";
+                }
+                else if (string.IsNullOrWhiteSpace(agSetting.DesKey))
+                {
+                    result.InnerMessage = "【DES Key】 必须传参";
+                }
+                else if (string.IsNullOrWhiteSpace(agSetting.MerchantCode))
+                {
+                    result.InnerMessage = "【商户号】 必须传参";
+                }
+                else if (string.IsNullOrWhiteSpace(agSetting.Sha256Key))
+                {
+                    result.InnerMessage = "【SHA256 Key】 必须传参";
+                }
+                else result.SetCode(Code.Success);
+            }
+            return result;
+        }
+    }
+}

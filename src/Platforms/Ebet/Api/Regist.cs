@@ -1,0 +1,80 @@
+using Lottery.Api;
+using Lottery.Lib.Extentions;
+using Lottery.Lib.Response;
+using Lottery.ThridPlatform.Checker;
+using Lottery.ThridPlatform.Platforms.Ebet.Checker;
+using Lottery.ThridPlatform.Platforms.Ebet.Crypto;
+using Lottery.ThridPlatform.Platforms.Ebet.Dto;
+using Lottery.ThridPlatform.Platforms.Ebet.ErrorMsg;
+using Newtonsoft.Json;
+using System;
+
+namespace Lottery.ThridPlatform.Platforms.Ebet.Api
+{
+    /// <summary>
+    /// 注册
+    /// </summary>
+    internal class Regist<TResponse> : EbetPlatformApiBase<IModel, TResponse> where TResponse : Result<string>, new()
+    {
+        /// <summary>
+        /// 请求参数实体
+        /// </summary>
+        public RegistRequest Model = null;
+
+        public Regist(EbetSetting setting) : base(setting)
+        {
+        }
+        /// <summary>
+        /// 模型检查器
+        /// </summary>
+        protected IModelChecker ModelChecker => new CheckRegistRequest();
+        /// <summary>
+        /// URL
+        /// </summary>
+        protected override string Url => Setting.ApiUrl + @"/syncuser";
+
+        public override TResponse Execute()
+        {
+            TResponse result = new TResponse();
+            Result checkRes = ModelChecker.Check(Model);
+            if (checkRes.Code != Code.Success) //参数检验失败
+            {
+                result.SetResult(checkRes);
+                return result;
+            }
+
+            try
+            {
+                Model.signature = RsaEncrypt.SignAndHash(Model.username, Setting.PriKey);
+
+                var param = JsonConvert.SerializeObject(Model);
+                var resStr = Post(param);
+                if (resStr.IsNullOrWhiteSpace()) //返回消息是空:视为创建失败
+                {
+                    result.InnerMessage = "没有返回任何信息";
+                    return result;
+                }
+                var resJson = JsonConvert.DeserializeAnonymousType(resStr, new { status = "", accounts = "" });
+                if (resJson == null)
+                {
+                    result.InnerMessage = "返回的json数据为空";
+                    return result;
+                }
+                if (resJson.status != "200")
+                {
+                    result.InnerMessage = RegistStatusMsg.GetErrorMessage(resJson.status);
+                    return result;
+                }
+                result.Value = resJson.status;
+                result.SetCode(Code.Success);
+
+            }
+            catch (Exception ee)
+            {
+                result.SetCode(Code.FailServer);
+                result.InnerMessage = ee.InnerException == null ? ee.Message : ee.InnerException.Message;
+            }
+            return result;
+        }
+    }
+}

@@ -1,0 +1,46 @@
+using Lottery.Api;
+using Lottery.Lib.Extentions;
+using Lottery.Lib.Response;
+using Lottery.ThridPlatform.Checker;
+using Lottery.ThridPlatform.Platforms.Im.Dto;
+
+namespace Lottery.ThridPlatform.Platforms.Im.Checker
+{
+    /// <summary>
+    /// IM 电竞 注册玩家 的请求信息 的 检查器
+    /// </summary>
+    internal class CheckRegistRequest : IModelChecker
+    {
+        public Result Check(IModel model)
+        {
+            var result = new Result();
+
+            if (!(model is RegistRequest req))
+            {
+                result.InnerMessage = "登录信息不可为空";
+            }
+            else if (string.IsNullOrWhiteSpace(req.MerchantCode))
+            {
+                result.InnerMessage = "【营运商唯一代码】 必须传参";
+            }
+            else if (req.PlayerId.IsNullOrWhiteSpace())
+            {
+                result.InnerMessage = "【玩家用户名】 必须传参";
+            }
+            else if (req.Password.IsNullOrWhiteSpace())
+            {
+                result.InnerMessage = "【密码】 必须传参";
+            }
+            else if (req.Currency.IsNullOrWhiteSpace())
+            {
+                result.InnerMessage = "【货币代码】 必须传参";
+            }
+            else
+            {
+                result.SetCode(Lottery.Lib.Response.Code.Success);
+            }
+
+            return result;
+        }
+    }
+}

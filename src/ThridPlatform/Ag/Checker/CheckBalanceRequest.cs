@@ -1,0 +1,48 @@
+namespace Lottery.ThridPlatform.Platforms.Ag.Checker
+{
+    using Lottery.Api;
+    using Lottery.Lib.Response;
+    using Lottery.ThridPlatform.Platforms.Ag.Dto;
+    using System.Linq;
+
+    internal class CheckBalanceRequest : Lottery.ThridPlatform.Checker.IModelChecker
+    {
+        public Result Check(IModel model)
+        {
+            var result = new Result();
+            if (model == null)
+            {
+                result.InnerMessage = "ag参数 没有传参";
+                return result;
+            }
+            var request = model as BalanceRequest;
+            if (string.IsNullOrWhiteSpace(request.LoginName))
+            {
+                result.InnerMessage = "登录用户名 必须传参";
+                return result;
+            }
+            if (string.IsNullOrWhiteSpace(request.Password))
+            {
+                result.InnerMessage = "登录密码 必须传参";
+                return result;
+            }
+            if (string.IsNullOrWhiteSpace(request.AcType))
+            {
+                result.InnerMessage = "账号类型 必须传参";
+                return result;
+            }
+            if (!(new string[] { "1", "0" }.Any(s => s == request.AcType)))
+            {
+                result.InnerMessage = "账号类型 传参错误，值必须为0或1";
+                return result;
+            }
+            var isCurExist = Configs.CurrencyManager.CurrencyList.SingleOrDefault(t => t.Code == request.Cur);
+            if(isCurExist == null)
+            {
+                result.InnerMessage = "币种编码：【" + request.Cur + "】 无效";
+                return result;
+            }
+            return result;
+        }
+    }
+}

@@ -1,0 +1,61 @@
+using Lottery.Lib.Extentions;
+using Lottery.Lib.Response;
+using Lottery.ThridPlatform.Checker;
+using Lottery.ThridPlatform.Platforms.Im2.Checker;
+using Lottery.ThridPlatform.Platforms.Im2.Dto;
+using Newtonsoft.Json;
+using System;
+
+namespace Lottery.ThridPlatform.Platforms.Im2.Api
+{
+    internal class GetBalance<TResponse> : Im2PlatformApiBase<GetBalanceRequest, TResponse>
+        where TResponse : Result<GetBalanceResponse>, new()
+    {
+        public GetBalance(Im2Setting setting) : base(setting) { }
+
+        protected IModelChecker ModelChecker => new CheckGetBalanceRequest();
+
+        protected override string Url => Setting.ApiUrl + "/Player/GetBalance";
+
+        public override TResponse Execute()
+        {
+            var response = new TResponse();
+            var result = ModelChecker.Check(Model);
+            if (result.Code != Code.Success)
+            {
+                response.SetResult(result);
+                throw new Exception(result.InnerMessage);
+            }
+
+            var provideResponse = Post(Model);
+
+            if (provideResponse.IsNullOrWhiteSpace())
+            {
+                response.InnerMessage = "没有返回任何信息";
+                throw new Exception(response.InnerMessage);
+            }
+
+            var resultJson = JsonConvert.DeserializeObject<GetBalanceResponse>(provideResponse);
+
+            if (resultJson == null)
+            {
+                response.InnerMessage = "返回的json数据为空";
+                throw new Exception(response.InnerMessage);
+            }
+            else
+            {
+                if (resultJson.Code != "0")
+                {
+                    throw new Exception(resultJson.Message);
+                }
+                else
+                {
+                    response.InnerMessage = resultJson.Message;
+                    response.Value = resultJson;
+                }
+            }
+            response.SetCode(Code.Success);
+            return response;
+        }
+    }
+}
