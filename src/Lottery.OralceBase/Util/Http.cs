@@ -1,4 +1,3 @@
-using Lottery.Lib.Log;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -172,7 +171,7 @@ namespace Lottery.ThridPlatform.Util
             HttpWebRequest wq = null;
             if (url.StartsWith("https", StringComparison.OrdinalIgnoreCase))
             {
-                ServicePointManager.SecurityProtocol = SecurityProtocolType.Ssl3 | SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
+                ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
             }
 
             wq = (HttpWebRequest)WebRequest.Create(url);

@@ -1,7 +1,5 @@
 using Lottery.Api;
-using Lottery.Lib.Entity;
 using Lottery.Lib.Extentions;
-using Lottery.Lib.Json;
 using Lottery.Lib.Response;
 using Lottery.ThridPlatform;
 using Lottery.ThridPlatform.Checker;

@@ -171,7 +171,7 @@ namespace Lottery.ThridPlatform.Platforms.YaBoLive
             result = System.Web.HttpUtility.UrlDecode(result);
             var requestData = new { merchantCode = this.Setting.MerchantCode, sign = signValue, request = result };
             var requestJson = Newtonsoft.Json.JsonConvert.SerializeObject(requestData);
-            ThirdPlatformLogger logger = ThirdPlatformLogger.GetLogger("yabolive");
+            NLog.Logger logger = ThirdPlatformLogger.GetLogger("yabolive");
             logger.Info(requestJson);
             var json = Lottery.Api.Http.HttpPost.Post(Url, requestJson, contentType: "application/json", charset: "utf-8");
             logger.Info("返回结果：" + json);

@@ -1,4 +1,3 @@
-using Lottery.Lib.Response.Converter;
 using Newtonsoft.Json;
 using Lottery.Lib.Extentions;
 using System.Security.Cryptography;

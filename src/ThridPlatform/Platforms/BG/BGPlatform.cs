@@ -1,12 +1,10 @@
 using System;
 using LocalPlatform = Lottery.ThridPlatform.Platforms.Bg;
-using Entity = Lottery.ThridPlatform.Platforms.Bg.Entity;
 using Checker = Lottery.ThridPlatform.Checker;
 using Dto=Lottery.ThridPlatform.Platforms.Bg.Dto;
 using Lottery.ThridPlatform.Checker;
 using Lottery.ThridPlatform.Util;
 using Lottery.Lib.Response;
-using ThridPlatformLog = Lottery.ThridPlatform.Common.Log;
 
 namespace Lottery.ThridPlatform.Platforms.Bg
 {

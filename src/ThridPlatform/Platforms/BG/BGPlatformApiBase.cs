@@ -1,13 +1,9 @@
 using System.Collections.Generic;
 using LocalDto = Lottery.ThridPlatform.Platforms.Bg.Dto;
 using Lottery.ThridPlatform.Util;
-using ThridPlatformLog = Lottery.ThridPlatform.Common.Log;
-using Lottery.ThridPlatform.Model;
 using Lottery.Api;
 using Lottery.Lib.Response;
-using WithdrawStatus = Lottery.ThridPlatform.Model.WithdrawStatus;
 using Newtonsoft.Json;
-using Lottery.ThridPlatform.Common;
 using Lottery.ThridPlatform.Platforms.Bg.Dto;
 using Lottery.ThridPlatform.Sn;
 

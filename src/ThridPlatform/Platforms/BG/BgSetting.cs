@@ -1,6 +1,4 @@
 using Sn = Lottery.ThridPlatform.Sn;
-using PlatformType = Lottery.ThridPlatform.Model.PlatformType;
-using ThridPlatformLog = Lottery.ThridPlatform.Common.Log;
 
 namespace Lottery.ThridPlatform.Platforms.Bg
 {

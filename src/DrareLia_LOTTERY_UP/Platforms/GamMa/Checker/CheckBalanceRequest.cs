@@ -1,5 +1,4 @@
 using Lottery.Api;
-using Lottery.Lib.Json;
 using Lottery.ThridPlatform.Checker;
 using Lottery.ThridPlatform.Platforms.GamMa.Dto;
 using Lottery.Lib.Response;

@@ -1,5 +1,4 @@
 using Lottery.Api;
-using Lottery.Lib.Json;
 using Lottery.Lib.Serializer;
 
 namespace Lottery.ThridPlatform.Platforms.GamMa.Dto

@@ -2,7 +2,6 @@ using Lottery.Api;
 using Lottery.Lib.Extentions;
 using Lottery.Lib.Response;
 using Lottery.ThridPlatform.Checker;
-using Lottery.ThridPlatform.Exceptions;
 using Lottery.ThridPlatform.Platforms.AoSheng.Checker;
 using Lottery.ThridPlatform.Platforms.AoSheng.Dto;
 using Lottery.ThridPlatform.Sn;

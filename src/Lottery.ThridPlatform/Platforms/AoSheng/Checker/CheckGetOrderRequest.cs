@@ -1,7 +1,6 @@
 using Lottery.Lib.Extentions;
 using Lottery.Lib.Response;
 using Lottery.ThridPlatform.Checker;
-using ERR = Lottery.ThridPlatform.Resources.Errors;
 using Lottery.Api;
 using Lottery.ThridPlatform.Platforms.AoSheng.Dto;
 

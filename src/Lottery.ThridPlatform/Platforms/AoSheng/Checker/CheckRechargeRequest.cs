@@ -3,7 +3,6 @@ using Lottery.Lib.Extentions;
 using Lottery.Lib.Response;
 using Lottery.ThridPlatform.Checker;
 using Lottery.ThridPlatform.Platforms.AoSheng.Dto;
-using ERR = Lottery.ThridPlatform.Resources.Errors;
 
 namespace Lottery.ThridPlatform.Platforms.AoSheng.Checker
 {

@@ -3,6 +3,7 @@ using Lottery.ThridPlatform.Checker;
 using System;
 using System.Collections.Generic;
 using Newtonsoft.Json;
+using Lottery.ThridPlatform.Platforms.KaiXuan.Checker;
 using Lottery.ThridPlatform.Platforms.KaiXuan.Dto;
 using Lottery.Lib.Extentions;
 

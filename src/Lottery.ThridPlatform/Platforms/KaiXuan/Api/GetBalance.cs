@@ -2,6 +2,7 @@ using Lottery.Lib.Response;
 using Lottery.ThridPlatform.Checker;
 using System;
 using Newtonsoft.Json;
+using Lottery.ThridPlatform.Platforms.KaiXuan.Checker;
 using Lottery.ThridPlatform.Platforms.KaiXuan.Dto;
 using Lottery.Lib.Extentions;
 

@@ -1,5 +1,4 @@
 using Lottery.Api;
-using Lottery.Helper;
 using Lottery.Lib.Response;
 using Newtonsoft.Json;
 

@@ -1,4 +1,3 @@
-using Lottery.Lib.Response.Converter;
 using Newtonsoft.Json;
 
 namespace Lottery.ThridPlatform.Platforms.ShaBaNew.Dto

@@ -1,9 +1,7 @@
 using Lottery.Api;
-using Lottery.Api.Extentions;
 using Lottery.Lib.Extentions;
 using Lottery.Lib.Response;
 using Lottery.ThridPlatform.Checker;
-using Lottery.ThridPlatform.Checker.Extentions;
 using Lottery.ThridPlatform.Platforms.Tc.Dto;
 
 namespace Lottery.ThridPlatform.Platforms.Tc.Checker

@@ -1,4 +1,3 @@
-using Lottery.Lib.Config;
 using System.Collections.Generic;
 
 namespace Lottery.ThridPlatform.Platforms.Ug.Configs

@@ -1,13 +1,9 @@
-using Lottery.Api.API.Base;
-using Lottery.Cache;
 using Lottery.Lib.Extentions;
-using Lottery.Lib.Net.Http.HttpClient;
 using Lottery.Lib.Response;
 using Lottery.Lib.Serializer;
 using Lottery.ThridPlatform.Checker;
 using Lottery.ThridPlatform.Platforms.YaBoLive.Checker;
 using Lottery.ThridPlatform.Platforms.YaBoLive.Dto;
-using Lottery.ThridPlatform.Platforms.YaBoLive.Helper;
 using Lottery.ThridPlatform.Util;
 using Newtonsoft.Json;
 using System;

@@ -1,8 +1,6 @@
 using Lottery.Api;
-using Lottery.Cache;
 using Lottery.Lib.Response;
 using Lottery.ThridPlatform.Checker;
-using Lottery.ThridPlatform.Platforms.SABA;
 using Lottery.ThridPlatform.Platforms.YaBoLive;
 
 namespace Lottery.ThridPlatform.Platforms.YaBoLive.Checker

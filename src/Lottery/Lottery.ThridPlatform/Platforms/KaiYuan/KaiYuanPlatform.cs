@@ -1,7 +1,6 @@
 using Lottery.ThridPlatform.Checker;
 using Lottery.ThridPlatform.Platforms.KaiYuan.Dto;
 using Lottery.ThridPlatform.Platforms.KaiYuan.Dto.BettingOrder;
-using Lottery.ThridPlatform.Platforms.KaiYuan.Dto.BettingOrder.Response;
 using Lottery.Lib.Response;
 using System;
 using System.Collections.Generic;

@@ -1,9 +1,7 @@
 using System;
-using Lottery.ThridPlatform.Common;
 using Lottery.ThridPlatform.Sn;
 using Newtonsoft.Json;
 using LocalDto =Lottery.ThridPlatform.Platforms.CR.Dto;
-using ThridPlatformLog = Lottery.ThridPlatform.Common.Log;
 
 namespace Lottery.ThridPlatform.Platforms.CR.Api
 {

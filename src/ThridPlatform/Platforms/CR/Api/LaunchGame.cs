@@ -8,7 +8,6 @@ using Response = Lottery.ThridPlatform.Platforms.CR.Dto.LaunchGameResp;
 using Lottery.ThridPlatform.Checker;
 using Lottery.Lib.Response;
 using Lottery.ThridPlatform.Util;
-using ThridPlatformLog = Lottery.ThridPlatform.Common.Log;
 
 namespace Lottery.ThridPlatform.Platforms.CR.Api
 {

@@ -1,6 +1,6 @@
 namespace Lottery.ThridPlatform.Platforms.Vr.Api
 {
-    abstract class VrPlatformPushApiBase<TRequest, TResponse, TValue> : Api.VrPlatformApiBase<TRequest, TResponse>
+    abstract class VrPlatformPushApiBase<TRequest, TResponse, TValue> : VrPlatformApiBase<TRequest, TResponse>
           where TRequest : Lottery.Api.IModel
           where TResponse : Lottery.Lib.Response.Result<TValue>, new()
     {

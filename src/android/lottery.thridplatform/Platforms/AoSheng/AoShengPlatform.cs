@@ -1,6 +1,5 @@
 using Lottery.Api;
 using Lottery.Api.Http;
-using Lottery.Lib.Net;
 using Lottery.Lib.Response;
 using Lottery.Lib.Security;
 using NLog;

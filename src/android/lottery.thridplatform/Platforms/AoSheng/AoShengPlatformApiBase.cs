@@ -1,10 +1,8 @@
 using Lottery.Api;
 using Lottery.Api.Http;
-using Lottery.Lib.Net;
 using Lottery.Lib.Response;
 using Lottery.Lib.Security;
 using Lottery.Lib.Serializer;
-using Lottery.Lib.Web;
 using NLog;
 using Lottery.ThridPlatform.Checker;
 using Newtonsoft.Json.Linq;

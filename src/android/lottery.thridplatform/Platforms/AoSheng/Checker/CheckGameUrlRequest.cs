@@ -1,6 +1,5 @@
 using Lottery.Api;
 using Lottery.ThridPlatform.Platforms.AoSheng;
-using Lottery.ThridPlatform.Platforms.DBG.Api;
 using Lottery.ThridPlatform.Checker;
 using Lottery.Lib.Response;
 using Lottery.Lib.Extentions;

@@ -1,5 +1,4 @@
 using Lottery.Api;
-using Lottery.Api.Exceptions;
 using Lottery.Api.Http;
 using Lottery.Lib.Response;
 

@@ -1,0 +1,9 @@
+namespace Lottery.ThridPlatform.Checker
+{
+    /// <summary>
+    /// 检查器标记
+    /// </summary>
+    internal interface IChecker
+    {
+    }
+}
