@@ -1,5 +1,5 @@
 using Lottery.Lib.Response;
-using Lottery.ThridPlatform.Platforms.Im2.Dto;
+using Lottery.ThridPlatform.Platforms.Im.Dto;
 using System;
 
 namespace Lottery.ThridPlatform.Platforms.Im2

@@ -1,6 +1,6 @@
 using Lottery.ThridPlatform.Checker;
-using Lottery.ThridPlatform.Platforms.Im2.Checker;
-using Lottery.ThridPlatform.Platforms.Im2.Dto;
+using Lottery.ThridPlatform.Platforms.Im.Checker;
+using Lottery.ThridPlatform.Platforms.Im.Dto;
 using Lottery.ThridPlatform.Util;
 using Newtonsoft.Json;
 using System;

@@ -1,8 +1,8 @@
 using Lottery.Lib.Extentions;
 using Lottery.Lib.Response;
 using Lottery.ThridPlatform.Checker;
-using Lottery.ThridPlatform.Platforms.Im2.Checker;
-using Lottery.ThridPlatform.Platforms.Im2.Dto;
+using Lottery.ThridPlatform.Platforms.Im.Checker;
+using Lottery.ThridPlatform.Platforms.Im.Dto;
 using Newtonsoft.Json;
 using System;
 

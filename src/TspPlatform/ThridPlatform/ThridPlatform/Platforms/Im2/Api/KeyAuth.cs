@@ -1,4 +1,5 @@
 using Lottery.Lib.Response;
+using Lottery.ThridPlatform.Platforms.Im.Dto;
 using Lottery.ThridPlatform.Platforms.Im2.Dto;
 using Newtonsoft.Json;
 using System;

@@ -1,19 +1,19 @@
 using Lottery.Lib.Extentions;
 using Lottery.Lib.Response;
 using Lottery.ThridPlatform.Checker;
-using Lottery.ThridPlatform.Platforms.Im2.Checker;
-using Lottery.ThridPlatform.Platforms.Im2.Dto;
+using Lottery.ThridPlatform.Platforms.Im.Checker;
+using Lottery.ThridPlatform.Platforms.Im.Dto;
 using Newtonsoft.Json;
 using System;
 
 namespace Lottery.ThridPlatform.Platforms.Im2.Api
 {
-    internal class Register<TResponse> : Im2PlatformApiBase<RegisterRequest, TResponse>
+    internal class Register<TResponse> : Im2PlatformApiBase<RegistRequest, TResponse>
         where TResponse : Result<Response>, new()
     {
         public Register(Im2Setting setting) : base(setting) { }
 
-        protected IModelChecker ModelChecker => new CheckRegisterRequest();
+        protected IModelChecker ModelChecker => new CheckRegistRequest();
 
         protected override string Url => Setting.ApiUrl + "/Player/Register";
 

@@ -1,0 +1,77 @@
+using Lottery.Lib.Extentions;
+using Lottery.ThridPlatform.Checker;
+using Lottery.ThridPlatform.Platforms.Im.Dto;
+using Newtonsoft.Json;
+using System;
+
+namespace Lottery.ThridPlatform.Platforms.Im.Api
+{
+    /// <summary>
+    /// 获取游戏链接 (POST {ApiUrl}/Game/NewLaunchGame (Device 为 "pc") 或 /Game/NewLaunchMobileGame, 成功: Code 为 "0" 且 GameUrl 不为空, 返回 GameUrl)
+    /// </summary>
+    internal class GetGameUrl<TResponse> : ImPlatformApiBase<GetGameUrlRequest, TResponse>
+       where TResponse : Lottery.Lib.Response.Result<string>, new()
+    {
+        /// <summary>
+        /// 实例化
+        /// </summary>
+        /// <param name="setting">配置信息</param>
+        public GetGameUrl(ImSetting setting)
+            : base(setting)
+        { }
+
+        /// <summary>
+        /// 请求信息检查器
+        /// </summary>
+        protected IModelChecker ModelChecker => new Checker.CheckGameUrlRequest();
+
+        /// <summary>
+        /// 接口地址
+        /// </summary>
+        protected override string Url { get => Setting.ApiUrl + "/Game/" + (Model.Device == "pc" ? "NewLaunchGame" : "NewLaunchMobileGame"); }
+
+        public override TResponse Execute()
+        {
+            var result = new TResponse();
+
+            var check = ModelChecker.Check(Model);
+
+            if (check.Code != Lottery.Lib.Response.Code.Success)
+            {
+                result.SetResult(check);
+                throw new Exception(check.InnerMessage);
+            }
+
+            var response = this.Post(Model);
+
+            if (response.IsNullOrWhiteSpace())
+            {
+                result.InnerMessage = "没有返回任何信息";
+                throw new Exception(result.InnerMessage);
+            }
+
+            var tempResult = JsonConvert.DeserializeObject<GetGameUrlResponse>(response);
+            if (tempResult == null)
+            {
+                result.InnerMessage = "返回的json数据为空";
+                throw new Exception(result.InnerMessage);
+            }
+            if (tempResult.Code != "0")
+            {
+                throw new Exception(tempResult.Message);
+            }
+            else if (tempResult.GameUrl.IsNullOrWhiteSpace())
+            {
+                result.InnerMessage = "大厅地址获取为空";
+                throw new Exception(result.InnerMessage);
+            }
+            else
+            {
+                result.InnerMessage = tempResult.Message;
+                result.Value = tempResult.GameUrl;
+                result.SetCode(Lib.Response.Code.Success);
+            }
+            return result;
+        }
+    }
+}
