@@ -1,4 +1,3 @@
-using Lottery.ThridPlatform.Config;
 
 namespace Lottery.ThridPlatform.Platforms.PG
 {

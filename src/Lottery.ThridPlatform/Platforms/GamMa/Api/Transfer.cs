@@ -1,0 +1,83 @@
+using Lottery.Lib.Extentions;
+using Lottery.Lib.Response;
+using Lottery.ThridPlatform.Checker;
+using Lottery.ThridPlatform.Platforms.GamMa.Checker;
+using Lottery.ThridPlatform.Platforms.GamMa.Dto;
+using Newtonsoft.Json;
+using System;
+
+namespace Lottery.ThridPlatform.Platforms.GamMa.Api
+{
+    /// <summary>
+    /// 上下分
+    /// param：{"t":"customer","m":"transaction","c":{"Class":"..","TargetAccount":"..","Coin":金额(不加引号),"OrderID":".."}}
+    /// 返回 e == "0" 为成功，Value 为本次的订单编号
+    /// </summary>
+    class Transfer<TResponse> : GamMaPlatformApiBase<Lottery.Api.IModel, TResponse>
+        where TResponse : Platforms.GamMa.GamMaResult<string>, new()
+    {
+        public TransferRequest Model = null;
+        public Transfer(GamMaSettings setting)
+            : base(setting)
+        {
+        }
+
+        protected IModelChecker ModelChecker => new CheckTransferRequest();
+        protected override string Url => Setting.ApiUrl;
+
+
+        public override TResponse Execute()
+        {
+            TResponse result = new TResponse();
+            var check = this.ModelChecker.Check(Model);
+            if (!check.Code.Equals(Code.Success))
+            {
+                result.SetResult(check);
+                return result;
+            }
+            try
+            {
+                string c = "{\"t\":\"" + Model.T + "\",\"m\":\"" + Model.M + "\",\"c\":{\"Class\":\"" + Model.Class + "\",\"TargetAccount\":\"" + Model.TargetAccount + "\",\"Coin\":" + Model.Coin + ",\"OrderID\":\"" + Model.OrderID + "\"}}";
+
+                string content1 = Get(Model.Timestamp, c, "", "2", "application/x-www-form-urlencoded;charset=utf-8");
+                if (content1.IsNullOrWhiteSpace())
+                {
+                    result.InnerMessage = "没有返回任何信息";
+                    return result;
+                }
+
+                var res = JsonConvert.DeserializeObject<TransferResponse>(content1);
+
+                if (res == null)
+                {
+                    result.InnerMessage = "返回的json数据为空";
+                    return result;
+                }
+                var b = new Response<TransferResponse>();
+                b.D = res;
+
+                if (b.D == null)
+                {
+                    result.InnerMessage = "返回的数据D为空";
+                    return result;
+                }
+
+                if (b.D.E != "0")
+                {
+                    result.InnerMessage = GetErrorMsg.GetErrorMessage(b.D.E) ?? ""; //根据返回码返回错误信息
+                    return result;
+                }
+
+                result.Value = Model.OrderID;
+                result.SetCode(Code.Success);
+            }
+            catch (Exception exc)
+            {
+                result.SetCode(Code.FailServer); //服务器异常
+                result.InnerMessage = exc.InnerException == null ? exc.Message : exc.InnerException.Message;
+            }
+            return result;
+        }
+
+    }
+}
