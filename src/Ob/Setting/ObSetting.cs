@@ -36,12 +36,12 @@ namespace Lottery.ThridPlatform.Platforms.Ob
         public string DataUrl { get; set; }
 
         /// <summary>
-        /// 接口版本号，固定值1.1
+        /// 接口版本号，固定值1.1，填 V1_1
         /// </summary>
         public string Version { get; set; }
 
         /// <summary>
-        /// 游戏类型
+        /// 游戏类型：TY 体育，ZR 真人
         /// </summary>
         public string GameType { get; set; }
 
