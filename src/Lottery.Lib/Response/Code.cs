@@ -28,22 +28,11 @@ namespace Lottery.Lib.Response
         protected Code(string codeId, string description)
         {
             CodeId = codeId;
-            Description = description;
         }
 
         /// <summary>
         /// 代码
         /// </summary>
         public string CodeId { get; }
-
-        /// <summary>
-        /// 描述
-        /// </summary>
-        public string Description { get; }
-
-        public override string ToString()
-        {
-            return CodeId;
-        }
     }
 }
