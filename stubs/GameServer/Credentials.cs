@@ -90,6 +90,11 @@ namespace GameServer
         #endregion
 
         #region Ug
+        public const string UgApiPwd = "ug-api-pwd";
+
+        public const string UgWebType = "ug-web";
+
+        public const string UgCurrency = "RMB";
 
         #endregion
 
