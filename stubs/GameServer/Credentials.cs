@@ -53,10 +53,22 @@ namespace GameServer
         #endregion
 
         #region Ob
+        public const string ObMerchantCode = "ob-merchant";
+
+        public const string ObMd5Key = "ob-md5-key";
+
+        /// <summary>AES-128 key: 16 bytes of UTF-8.</summary>
+        public const string ObAesKey = "ob-aes-key-16byt";
 
         #endregion
 
         #region OuBo
+        public const string OuBoOperatorId = "oubo-operator";
+
+        public const string OuBoAgentName = "oubo-agent";
+
+        /// <summary>Base64, as HmacShaSn decodes it.</summary>
+        public const string OuBoApiKey = "b3Viby1zZWNyZXQta2V5LTAxMjM=";
 
         #endregion
 
@@ -106,6 +118,11 @@ namespace GameServer
         #endregion
 
         #region YaXing
+        public const string YaXingChannel = "yaxing-channel";
+
+        public const string YaXingAgent = "yaxing-agent";
+
+        public const string YaXingSecretKey = "yaxing-secret";
 
         #endregion
 
