@@ -25,6 +25,7 @@ namespace GameServer
         #endregion
 
         #region Ebet
+        public const string EbetChannelId = "1307";
 
         #endregion
 
@@ -41,6 +42,15 @@ namespace GameServer
         #endregion
 
         #region Im2
+        public const string Im2MerchantCode = "im2-merchant";
+
+        public const string Im2Currency = "CNY";
+
+        public const string Im2ProductWallet = "301";
+
+        public const string Im2KeyId = "im2-key-id";
+
+        public const string Im2PrivateKeySeed = "im2-private-seed";
 
         #endregion
 
@@ -98,6 +108,12 @@ namespace GameServer
         #endregion
 
         #region YaBo
+        public const string YaBoAgent = "yabo-agent";
+
+        /// <summary>AES-128 key and IV: 16 UTF-8 bytes each.</summary>
+        public const string YaBoSecretKey = "yabo-secret-k16!";
+
+        public const string YaBoIv = "yabo-iv-16bytes!";
 
         #endregion
 
