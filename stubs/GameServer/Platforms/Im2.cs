@@ -32,14 +32,14 @@ namespace GameServer.Platforms
                     var outcome = state.Transfer(Name, player, S("TransactionId"), Math.Abs(amount), amount >= 0, out var order);
                     return outcome switch
                     {
-                        TransferOutcome.Done => Reply.Json(new { Code = "0", Message = "Successful", Status = "S", TransactionId = order.Id, Balance = order.After }),
+                        TransferOutcome.Done => Reply.Json(new { Code = "0", Message = $"Transaction {order.Id} done, balance {order.After}", Status = "S" }),
                         TransferOutcome.UnknownPlayer => Error("504", "Player does not exist"),
                         TransferOutcome.NotEnoughBalance => Error("510", "Insufficient balance"),
                         _ => Error("511", "Duplicate TransactionId")
                     };
                 case "/Transaction/CheckTransferStatus":
                     var found = state.FindOrder(Name, S("TransactionId"));
-                    return found == null || found.Player != player ? Error("531", "Transaction not found") : Reply.Json(new { Code = "0", Message = "Successful", Status = "S", TransactionId = found.Id });
+                    return found == null || found.Player != player ? Error("531", "Transaction not found") : Reply.Json(new { Code = "0", Message = $"Transaction {found.Id}: {(found.Deposit ? "" : "-")}{found.Amount}", Status = "S" });
                 case "/Player/GetBalance":
                     var balance = state.Balance(Name, player);
                     return balance == null ? Error("504", "Player does not exist") : Reply.Json(new { Code = "0", Message = "Successful", Balance = balance.ToString(), Currency = Credentials.Im2Currency });
