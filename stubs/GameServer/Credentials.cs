@@ -9,6 +9,13 @@ namespace GameServer
         #endregion
 
         #region AoSheng
+        public const string AoShengAppKey = "aosheng-app";
+
+        public const string AoShengSercertKey = "aosheng-secret";
+
+        public const string AoShengAesKey = "aosheng-aes-key!";
+
+        public const string AoShengSiteNumber = "as01";
 
         #endregion
 
@@ -73,6 +80,12 @@ namespace GameServer
         #endregion
 
         #region ShaBa
+        public const string ShaBaAppId = "shaba-app";
+
+        /// <summary>Its first 16 characters are the AES key and IV.</summary>
+        public const string ShaBaAppKey = "shaba-aes-key-16-and-more";
+
+        public const string ShaBaVer = "1.0";
 
         #endregion
 
@@ -102,6 +115,11 @@ namespace GameServer
         #endregion
 
         #region YaBoLive
+        public const string YaBoLiveMerchantCode = "ybl";
+
+        public const string YaBoLiveAesKey = "yabolive-aes-16b";
+
+        public const string YaBoLiveMd5Key = "yabolive-md5";
 
         #endregion
 
@@ -110,6 +128,13 @@ namespace GameServer
         #endregion
 
         #region YunJi
+        public const string YunJiAppKey = "yunji-app";
+
+        public const string YunJiSercertKey = "yunji-secret";
+
+        public const string YunJiAesKey = "yunji-aes-key-16";
+
+        public const string YunJiSiteNumber = "yj01";
 
         #endregion
     }
