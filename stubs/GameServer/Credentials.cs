@@ -13,6 +13,11 @@ namespace GameServer
         #endregion
 
         #region BaiSheng
+        public const string BaiShengAgent = "90001";
+
+        public const string BaiShengAesKey = "baisheng-aeskey!";
+
+        public const string BaiShengMd5Key = "baisheng-md5";
 
         #endregion
 
@@ -29,6 +34,11 @@ namespace GameServer
         #endregion
 
         #region GamMa
+        public const string GamMaAgent = "gamma-agent";
+
+        public const string GamMaAesKey = "gamma-aes-key-16";
+
+        public const string GamMaMd5Key = "gamma-md5";
 
         #endregion
 
@@ -45,10 +55,20 @@ namespace GameServer
         #endregion
 
         #region KaiXuan
+        public const string KaiXuanAgent = "80001";
+
+        public const string KaiXuanDesKey = "kaixuan-aes-key!";
+
+        public const string KaiXuanMd5Key = "kaixuan-md5";
 
         #endregion
 
         #region KaiYuan
+        public const string KaiYuanAgent = "70001";
+
+        public const string KaiYuanDesKey = "kaiyuan-aes-key!";
+
+        public const string KaiYuanMd5Key = "kaiyuan-md5";
 
         #endregion
 

@@ -1,0 +1,63 @@
+// Stand-in for the KaiYuan (KY chess) server, and through Serve for KaiXuan, which speaks the same: GET
+// ?agent=&timestamp=&param=&key= with param = Base64(AES-ECB(s=..&k=v.., DESKey)); JSON replies {s, m, d:{code, ...}},
+// bet records as parallel arrays in d.list; times are Unix milliseconds.
+using System.Globalization;
+using System.Security.Cryptography;
+using System.Text;
+using System.Text.Json;
+
+namespace GameServer.Platforms
+{
+    public sealed class KaiYuan : IPlatform
+    {
+        private static readonly string[] Columns = { "GameID", "Accounts", "ServerID", "KindID", "TableID", "ChairID", "UserCount", "CardValue", "CellScore", "AllBet", "Profit", "Revenue", "GameStartTime", "GameEndTime", "ChannelID", "LineCode" };
+
+        public string Name => "KaiYuan";
+
+        public Reply Handle(Request request, State state) => Serve(Name, Credentials.KaiYuanAgent, Credentials.KaiYuanDesKey, request, state);
+
+        internal static Reply Serve(string name, string agent, string key, Request request, State state)
+        {
+            var aes = Aes.Create();
+            aes.Key = Encoding.UTF8.GetBytes(key);
+            var p = Request.ParsePairs(Encoding.UTF8.GetString(aes.DecryptEcb(Convert.FromBase64String(request.Query["param"]), PaddingMode.PKCS7)), false);
+            Reply D(object d) => Reply.Json(new { s = p.GetValueOrDefault("s"), m = "/channelHandle", d });
+            if (request.Query["agent"] != agent)
+            {
+                return D(new { code = "2" });
+            }
+            switch (p["s"])
+            {
+                case "0":
+                    state.AddPlayer(name, p["account"]);
+                    return D(new { code = "0", url = $"{request.BaseAddress}/{name}/game?account={p["account"]}&KindID={p["KindID"]}" });
+                case "2":
+                case "3":
+                    var outcome = state.Transfer(name, p["account"], p["orderid"], decimal.Parse(p["money"], CultureInfo.InvariantCulture), p["s"] == "2", out var order);
+                    return D(new { code = outcome switch { TransferOutcome.Done => "0", TransferOutcome.UnknownPlayer => "35", TransferOutcome.NotEnoughBalance => "38", _ => "34" }, money = order?.After.ToString() });
+                case "4":
+                    var found = state.FindOrder(name, p["orderid"]);
+                    return D(found == null ? (object)new { code = "26" } : new { code = "0", status = "0", money = found.Amount.ToString() });
+                case "7":
+                    var balance = state.Balance(name, p["account"])?.ToString();
+                    return D(balance == null ? (object)new { code = "35" } : new { code = "0", totalMoney = balance, freeMoney = balance, status = "0" });
+                case "6":
+                    DateTime Time(string ms) => DateTimeOffset.FromUnixTimeMilliseconds(long.Parse(ms)).LocalDateTime;
+                    var rows = state.BetRecords(name, r => r.Time >= Time(p["startTime"]) && r.Time <= Time(p["endTime"])).Select(r =>
+                    {
+                        var row = Columns.ToDictionary(c => c, c => (object)0);
+                        row["Accounts"] = r.Player;
+                        row["GameStartTime"] = row["GameEndTime"] = r.Time;
+                        foreach (var field in JsonSerializer.SerializeToElement(r.Fields).EnumerateObject())
+                        {
+                            row[field.Name] = field.Value;
+                        }
+                        return row;
+                    }).ToList();
+                    return D(new { code = "0", count = rows.Count, serverStartTime = p["startTime"], serverEndTime = p["endTime"], list = Columns.ToDictionary(c => c, c => rows.Select(row => row[c]).ToArray()) });
+                default:
+                    return D(new { code = "8" });
+            }
+        }
+    }
+}
