@@ -50,18 +50,8 @@ namespace GameServer.Platforms
                 case "result/summary":
                     var start = DateTimeOffset.Parse(p.GetProperty("StartDate").GetString()).LocalDateTime;
                     var end = DateTimeOffset.Parse(p.GetProperty("EndDate").GetString()).LocalDateTime;
-                    var rows = state.BetRecords(Name, r => r.Time >= start && r.Time <= end).Select(r =>
-                    {
-                        var row = Columns.ToDictionary(k => k, k => (object)0);
-                        row["PlayerAccount"] = r.Player;
-                        row["ChangeTime"] = r.Time;
-                        foreach (var field in JsonSerializer.SerializeToElement(r.Fields).EnumerateObject())
-                        {
-                            row[field.Name] = field.Value;
-                        }
-                        return row;
-                    }).ToList();
-                    return Reply.Json(new { e = "0", t, m, StartDate = start, EndDate = end, c = Columns.ToDictionary(k => k, k => rows.Select(row => row[k]).ToArray()) });
+                    var records = state.BetRecords(Name, r => r.Time >= start && r.Time <= end);
+                    return Reply.Json(new { e = "0", t, m, StartDate = start, EndDate = end, c = KaiYuan.Arrays(records, Columns, "PlayerAccount", "ChangeTime") });
                 default:
                     return E("106");
             }

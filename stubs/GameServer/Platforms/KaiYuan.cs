@@ -43,21 +43,26 @@ namespace GameServer.Platforms
                     return D(balance == null ? (object)new { code = "35" } : new { code = "0", totalMoney = balance, freeMoney = balance, status = "0" });
                 case "6":
                     DateTime Time(string ms) => DateTimeOffset.FromUnixTimeMilliseconds(long.Parse(ms)).LocalDateTime;
-                    var rows = state.BetRecords(name, r => r.Time >= Time(p["startTime"]) && r.Time <= Time(p["endTime"])).Select(r =>
-                    {
-                        var row = Columns.ToDictionary(c => c, c => (object)0);
-                        row["Accounts"] = r.Player;
-                        row["GameStartTime"] = row["GameEndTime"] = r.Time;
-                        foreach (var field in JsonSerializer.SerializeToElement(r.Fields).EnumerateObject())
-                        {
-                            row[field.Name] = field.Value;
-                        }
-                        return row;
-                    }).ToList();
-                    return D(new { code = "0", count = rows.Count, serverStartTime = p["startTime"], serverEndTime = p["endTime"], list = Columns.ToDictionary(c => c, c => rows.Select(row => row[c]).ToArray()) });
+                    var records = state.BetRecords(name, r => r.Time >= Time(p["startTime"]) && r.Time <= Time(p["endTime"]));
+                    return D(new { code = "0", count = records.Count, serverStartTime = p["startTime"], serverEndTime = p["endTime"], list = Arrays(records, Columns, "Accounts", "GameStartTime", "GameEndTime") });
                 default:
                     return D(new { code = "8" });
             }
+        }
+
+        /// <summary>The records as parallel arrays, one per column: the fed fields, else the player, the time or 0.</summary>
+        internal static Dictionary<string, object[]> Arrays(List<BetRecord> records, string[] columns, string player, params string[] times)
+        {
+            var rows = records.Select(r =>
+            {
+                var row = columns.ToDictionary(c => c, c => c == player ? r.Player : times.Contains(c) ? r.Time : (object)0);
+                foreach (var field in JsonSerializer.SerializeToElement(r.Fields).EnumerateObject())
+                {
+                    row[field.Name] = field.Value;
+                }
+                return row;
+            }).ToList();
+            return columns.ToDictionary(c => c, c => rows.Select(row => row[c]).ToArray());
         }
     }
 }
