@@ -5,6 +5,12 @@ namespace GameServer
     public static class Credentials
     {
         #region Ag
+        public const string AgCagent = "AG_CAGENT";
+
+        public const string AgMd5Key = "ag-md5-key";
+
+        /// <summary>DES key and IV: 8 ASCII bytes.</summary>
+        public const string AgDesKey = "agdes8bk";
 
         #endregion
 
@@ -33,6 +39,11 @@ namespace GameServer
         #endregion
 
         #region IWC
+        public const string IWCApiPassword = "iwc-api-password";
+
+        public const string IWCAgentAccount = "iwcagent";
+
+        public const string IWCCurrency = "RMB";
 
         #endregion
 
