@@ -21,6 +21,13 @@ namespace GameServer
         #endregion
 
         #region CR
+        public const string CRMerchantCode = "crmerchant";
+
+        public const string CRMerchantId = "cr-agid";
+
+        public const string CRMerchantPwd = "cr-password";
+
+        public const string CRAesKey = "CrAesKey16Bytes!";
 
         #endregion
 
@@ -65,6 +72,9 @@ namespace GameServer
         #endregion
 
         #region PP
+        public const string PPSecureLogin = "pp-secure-login";
+
+        public const string PPSecretKey = "pp-secret-key";
 
         #endregion
 
@@ -86,6 +96,11 @@ namespace GameServer
         #endregion
 
         #region Tc
+        public const string TcMerchantCode = "tc-merchant";
+
+        public const string TcDesKey = "TcDes8Bk";
+
+        public const string TcSha256Key = "tc-sha256-key";
 
         #endregion
 
@@ -94,6 +109,11 @@ namespace GameServer
         #endregion
 
         #region Vr
+        public const string VrId = "vr-merchant";
+
+        public const string VrVersion = "1.0";
+
+        public const string VrKey = "VrAesKey16Bytes!";
 
         #endregion
 

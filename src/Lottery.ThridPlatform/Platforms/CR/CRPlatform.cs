@@ -408,7 +408,7 @@ using Lottery.ThridPlatform.Platforms.CR.Checker;
                         {
                             Id = s.id,
                             Username = s.username,
-                            MId = s.id,
+                            MId = s.mid,
                             GType = s.gtype,
                             GTypeName = GetGTypeName(s.gtype),
                             WType = s.wtype,

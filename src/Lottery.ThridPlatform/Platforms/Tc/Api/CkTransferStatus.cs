@@ -24,7 +24,6 @@ namespace Lottery.ThridPlatform.Platforms.Tc.Api
             if (tempResult.Code != Code.Success)
             {
                 result.SetResult(tempResult);
-                result.SetCode(Code.Success);
                 return result;
             }
             var requestString = TcSupport.ReturnJson(Model, true);

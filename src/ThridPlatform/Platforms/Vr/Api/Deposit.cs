@@ -21,7 +21,7 @@ namespace Lottery.ThridPlatform.Platforms.Vr.Api
             {
                 var dataStr = VrDecrpt.Decrypt(Data);
                 var req = dataStr.Deserialize<DepositRequest>();
-                var resp = new DeductResponse();
+                var resp = new DeductResponse { Result = new Result() };
 
                 try
                 {
