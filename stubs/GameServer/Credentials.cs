@@ -17,6 +17,15 @@ namespace GameServer
         #endregion
 
         #region Bg
+        public const string BgSn = "bg01";
+
+        public const string BgSecretKey = "bg-secret-key";
+
+        public const string BgPassword = "bg-agent-password";
+
+        public const string BgAgentLoginId = "bgagent";
+
+        public const string BgJsonrpc = "2.0";
 
         #endregion
 
@@ -37,6 +46,7 @@ namespace GameServer
         #endregion
 
         #region Im
+        public const string ImMerchantCode = "im-merchant";
 
         #endregion
 
@@ -61,6 +71,11 @@ namespace GameServer
         #endregion
 
         #region PG
+        public const string PGMerToken = "pg-operator-token";
+
+        public const string PGSecretKey = "pg-secret-key";
+
+        public const string PGCurrency = "CNY";
 
         #endregion
 
@@ -69,6 +84,11 @@ namespace GameServer
         #endregion
 
         #region Sg
+        public const string SgApiKey = "sg-api-key";
+
+        public const string SgAgentId = "sgagent";
+
+        public const string SgRoot = "sgroot";
 
         #endregion
 
