@@ -285,6 +285,7 @@ namespace Lottery.ThridPlatform.Platforms.Sg
                                 number = s.number,
                                 odds = s.odds,
                                 realAmount = s.realAmount,
+                                result = s.result,
                                 settled = s.settled,
                                 settledTime = s.settledTime,
                                 totalAmount = s.totalAmount,
