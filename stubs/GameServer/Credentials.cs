@@ -35,6 +35,15 @@ namespace GameServer
         #endregion
 
         #region Bg
+        public const string BgSn = "bg01";
+
+        public const string BgSecretKey = "bg-secret-key";
+
+        public const string BgPassword = "bg-agent-password";
+
+        public const string BgAgentLoginId = "bgagent";
+
+        public const string BgJsonrpc = "2.0";
 
         #endregion
 
@@ -73,6 +82,7 @@ namespace GameServer
         #endregion
 
         #region Im
+        public const string ImMerchantCode = "im-merchant";
 
         #endregion
 
@@ -128,6 +138,11 @@ namespace GameServer
         #endregion
 
         #region PG
+        public const string PGMerToken = "pg-operator-token";
+
+        public const string PGSecretKey = "pg-secret-key";
+
+        public const string PGCurrency = "CNY";
 
         #endregion
 
@@ -139,6 +154,11 @@ namespace GameServer
         #endregion
 
         #region Sg
+        public const string SgApiKey = "sg-api-key";
+
+        public const string SgAgentId = "sgagent";
+
+        public const string SgRoot = "sgroot";
 
         #endregion
 
