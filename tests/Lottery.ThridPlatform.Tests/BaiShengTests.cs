@@ -67,7 +67,7 @@ namespace Lottery.ThridPlatform.Tests
             var orderId = StandInFixture.NewName("o");
             platform.TransferIn(name, Now, orderId, 25);
             var status = platform.GetTransferStatus(name, Now, orderId).Value;
-            Assert.Equal((0, "25", Credentials.BaiShengAgent + orderId + name), (status.Status, status.Money, status.ThirdId));
+            Assert.Equal((1, "25", Credentials.BaiShengAgent + orderId + name), (status.Status, status.Money, status.ThirdId));
         }
 
         [Fact]

@@ -58,7 +58,7 @@ namespace Lottery.ThridPlatform.Tests
             platform.Transfer(name, DateTime.Now, "20", orderId, "1");
             var result = platform.GetTransferStatus(name, DateTime.Now, orderId);
             Assert.Equal(Code.Success, result.Code);
-            Assert.Equal("success", result.Value);
+            Assert.Equal("1", result.Value);
         }
 
         [Fact]

@@ -18,7 +18,7 @@ namespace Lottery.ThridPlatform.Tests
                 Enable = true,
                 Agent = Credentials.KaiXuanAgent,
                 ApiUrl = fixture.Server.Url("KaiXuan"),
-                OrderApiUrl = fixture.Server.Url("KaiXuan"),
+                OrderApiUrl = fixture.Server.Url("KaiXuan") + "/order",
                 DESKey = Credentials.KaiXuanDesKey,
                 MD5Key = Credentials.KaiXuanMd5Key
             });
@@ -32,7 +32,7 @@ namespace Lottery.ThridPlatform.Tests
             Assert.Equal(Code.Success, platform.Login(name, "127.0.0.1", Now).Code);
             if (deposit != null)
             {
-                Assert.Equal(Code.Success, platform.Transfer(name, Now, deposit, StandInFixture.NewName("o"), "2").Code);
+                Assert.Equal(Code.Success, platform.Transfer(name, Now, deposit, StandInFixture.NewName("o"), "5").Code);
             }
             return name;
         }
@@ -48,8 +48,8 @@ namespace Lottery.ThridPlatform.Tests
         public void Transfer_InThenOut_ReturnsBalanceAfter()
         {
             var name = NewPlayer("70");
-            var result = platform.Transfer(name, Now, "25", StandInFixture.NewName("o"), "3").Value;
-            Assert.Equal(("3", "0", "45"), (result.S, result.D.Code, result.D.Money));
+            var result = platform.Transfer(name, Now, "25", StandInFixture.NewName("o"), "6").Value;
+            Assert.Equal(("6", "0", "45"), (result.S, result.D.Code, result.D.Money));
         }
 
         [Fact]
@@ -57,7 +57,7 @@ namespace Lottery.ThridPlatform.Tests
         {
             var name = NewPlayer();
             var orderId = StandInFixture.NewName("o");
-            platform.Transfer(name, Now, "15", orderId, "2");
+            platform.Transfer(name, Now, "15", orderId, "5");
             var status = platform.GetTransferStatus(name, Now, orderId).Value;
             Assert.Equal(("0", "15"), (status.Status, status.Money));
         }
@@ -86,8 +86,8 @@ namespace Lottery.ThridPlatform.Tests
         {
             var name = NewPlayer("10");
             Assert.Equal("【时间戳】 必须传参", platform.GetBalance(name, "").InnerMessage);
-            Assert.Equal("【订单金额】 必须是货币类型", platform.Transfer(name, Now, "ten", StandInFixture.NewName("o"), "2").InnerMessage);
-            Assert.Equal("转账错误信息:38,余额不足导致下分失败", platform.Transfer(name, Now, "11", StandInFixture.NewName("o"), "3").InnerMessage);
+            Assert.Equal("【订单金额】 必须是货币类型", platform.Transfer(name, Now, "ten", StandInFixture.NewName("o"), "5").InnerMessage);
+            Assert.Equal("转账错误信息:38,余额不足导致下分失败", platform.Transfer(name, Now, "11", StandInFixture.NewName("o"), "6").InnerMessage);
             Assert.Equal("获取转账状态错误:26,订单号不存在", platform.GetTransferStatus(name, Now, StandInFixture.NewName("unknown")).InnerMessage);
             Assert.Equal("获取余额错误:35,获取玩家信息失败", platform.GetBalance(StandInFixture.NewName("unknown"), Now).InnerMessage);
             Assert.Throws<Exception>(() => Factory.KaiXuan(new KaiXuanSetting { Enable = true }));

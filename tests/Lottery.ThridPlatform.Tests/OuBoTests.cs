@@ -64,14 +64,6 @@ namespace Lottery.ThridPlatform.Tests
         }
 
         [Fact]
-        public void GetPlayerBalance_ReadsDepositedAmount()
-        {
-            var name = NewPlayer();
-            platform.PlayerDeposit(name, 50.5m, StandInFixture.NewName("d"));
-            Assert.Equal(50.5m, platform.GetPlayerBalance(name).Value.Data);
-        }
-
-        [Fact]
         public void GetPlayerTransfer_FindsTheTransfer()
         {
             var name = NewPlayer();

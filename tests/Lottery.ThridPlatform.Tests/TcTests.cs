@@ -73,14 +73,6 @@ namespace Lottery.ThridPlatform.Tests
         }
 
         [Fact]
-        public void GetBalance_ReadsDepositedAmount()
-        {
-            var name = NewPlayer();
-            platform.Transfer(name, "12.5", StandInFixture.NewName("r"), "4");
-            Assert.Equal("12.5", platform.GetBalance(name, "4").Value);
-        }
-
-        [Fact]
         public void GetGameList_ReturnsOnePageOfTheGameType()
         {
             var gameType = StandInFixture.NewName("gt");

@@ -59,7 +59,7 @@ namespace Lottery.ThridPlatform.Tests
         {
             var name = NewPlayer();
             Assert.Equal($"{fixture.Server.Url("Ug")}/play?account={name}&lang=CH&ip=1.2.3.4&odds=", platform.Login(name, "1.2.3.4").XmlData.Result);
-            Assert.EndsWith("account=&lang=CH&ip=5.6.7.8&odds=HK", platform.Login1(name, "5.6.7.8", "HK").XmlData.Result);
+            Assert.EndsWith($"account={name}&lang=CH&ip=5.6.7.8&odds=HK", platform.Login1(name, "5.6.7.8", "HK").XmlData.Result);
         }
 
         [Fact]

@@ -37,7 +37,7 @@ namespace GameServer.Platforms
                     };
                 case "5":
                     var found = state.FindOrder(Name, p["order_id"]);
-                    return found == null ? R("26", "订单号不存在") : R("0", "success", new { status = 0, money = found.Amount.ToString(), balance = found.After.ToString() });
+                    return found == null ? R("26", "订单号不存在") : R("0", "success", new { status = 1, money = found.Amount.ToString(), balance = found.After.ToString() });
                 case "6":
                     var balance = state.Balance(Name, p["account"])?.ToString();
                     return balance == null ? R("35", "玩家不存在") : R("0", "success", new { totalMoney = balance, freeMoney = balance, online = 0 });

@@ -43,7 +43,7 @@ namespace GameServer.Platforms
                     return E(outcome switch { TransferOutcome.Done => "0", TransferOutcome.UnknownPlayer => "123", TransferOutcome.NotEnoughBalance => "105", _ => "116" }, order?.After.ToString());
                 case "transaction/one":
                     var found = state.FindOrder(Name, C("OrderID"));
-                    return found == null ? E("145") : E("0", new { found.Status, AfterCoin = found.After.ToString(), Class = found.Deposit ? "1" : "2", Coin = found.Amount.ToString(), CreateTime = found.Time.ToString("s") });
+                    return found == null ? E("145") : E("0", new { Status = found.Status == "success" ? "1" : "7322", AfterCoin = found.After.ToString(), Class = found.Deposit ? "1" : "2", Coin = found.Amount.ToString(), CreateTime = found.Time.ToString("s") });
                 case "customer/coin":
                     var balance = state.Balance(Name, C("Account"))?.ToString();
                     return balance == null ? E("123") : E("0", new { Status = "1", TotalCoin = balance, FreeCoin = balance });

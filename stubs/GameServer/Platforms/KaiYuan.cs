@@ -16,7 +16,8 @@ namespace GameServer.Platforms
 
         public Reply Handle(Request request, State state) => Serve(Name, Credentials.KaiYuanAgent, Credentials.KaiYuanDesKey, request, state);
 
-        internal static Reply Serve(string name, string agent, string key, Request request, State state)
+        /// <summary>deposit, withdraw: the s codes of the two transfers; orders: a path where s is read as a bet-record call only.</summary>
+        internal static Reply Serve(string name, string agent, string key, Request request, State state, string deposit = "2", string withdraw = "3", string orders = null)
         {
             var aes = Aes.Create();
             aes.Key = Encoding.UTF8.GetBytes(key);
@@ -26,15 +27,16 @@ namespace GameServer.Platforms
             {
                 return D(new { code = "2" });
             }
+            if (request.Path != orders && (p["s"] == deposit || p["s"] == withdraw))
+            {
+                var outcome = state.Transfer(name, p["account"], p["orderid"], decimal.Parse(p["money"], CultureInfo.InvariantCulture), p["s"] == deposit, out var order);
+                return D(new { code = outcome switch { TransferOutcome.Done => "0", TransferOutcome.UnknownPlayer => "35", TransferOutcome.NotEnoughBalance => "38", _ => "34" }, money = order?.After.ToString() });
+            }
             switch (p["s"])
             {
                 case "0":
                     state.AddPlayer(name, p["account"]);
                     return D(new { code = "0", url = $"{request.BaseAddress}/{name}/game?account={p["account"]}&KindID={p["KindID"]}" });
-                case "2":
-                case "3":
-                    var outcome = state.Transfer(name, p["account"], p["orderid"], decimal.Parse(p["money"], CultureInfo.InvariantCulture), p["s"] == "2", out var order);
-                    return D(new { code = outcome switch { TransferOutcome.Done => "0", TransferOutcome.UnknownPlayer => "35", TransferOutcome.NotEnoughBalance => "38", _ => "34" }, money = order?.After.ToString() });
                 case "4":
                     var found = state.FindOrder(name, p["orderid"]);
                     return D(found == null ? (object)new { code = "26" } : new { code = "0", status = "0", money = found.Amount.ToString() });

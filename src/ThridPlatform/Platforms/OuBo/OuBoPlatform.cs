@@ -195,10 +195,10 @@ namespace Lottery.ThridPlatform.Platforms.OuBo
                     };
                 if (checkResult.Value.data != null)
                 {
-                    if (decimal.TryParse(checkResult.Value.data.list[0].amount, out decimal balance) == false)
+                    if (decimal.TryParse(checkResult.Value.data.amount, out decimal balance) == false)
                     {
                         retVal.SetCode(Code.Fail);
-                        retVal.InnerMessage = $"返回的余额不是有效数字：{checkResult.Value.data.list[0].amount}";
+                        retVal.InnerMessage = $"返回的余额不是有效数字：{checkResult.Value.data.amount}";
                         return retVal;
                     }
                     retVal.Value.Data = balance;

@@ -24,8 +24,8 @@ namespace Lottery.ThridPlatform.Platforms.Ug.Api
             get
             {
                 string url = Setting.UgUrl + "/ThirdApi.asmx/Login1?" + string.Format(
-                    "APIPassword={0}&GameID={1}&WebType={2}&LoginIP={3}&Language={4}&PageStyle={5}&OddStyle={6}", Setting.ApiPwd,
-                    Setting.GameID, Setting.WebType, Uri.EscapeDataString(LoginIp), Setting.Language, Setting.PageStyle, OddStyle);
+                    "APIPassword={0}&MemberAccount={1}&GameID={2}&WebType={3}&LoginIP={4}&Language={5}&PageStyle={6}&OddStyle={7}", Setting.ApiPwd,
+                    Uri.EscapeDataString(MemberAccount), Setting.GameID, Setting.WebType, Uri.EscapeDataString(LoginIp), Setting.Language, Setting.PageStyle, OddStyle);
                 return url;
             }
         }
