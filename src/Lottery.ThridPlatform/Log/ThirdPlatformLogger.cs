@@ -21,22 +21,44 @@ namespace Lottery.ThridPlatform.Util
             {
                 time = DateTime.Now;
             }
-            var config = new LoggingConfiguration();//配置对象
-            var fileTarget = new FileTarget();
-            config.AddTarget("file", fileTarget);
-            //文件地址
-            fileTarget.FileName = $@"logs/{time.Value:yyyy-MM-dd}/{recordCode}.log";
-            //内容结构
-            fileTarget.Layout = @"[${date:format=MM-dd HH\:mm\:ss}][${level}] ${message} ${exception:format=ShortType,Message,StackTrace}";
-            //文件编码
-            fileTarget.Encoding = Encoding.UTF8;
-            //配置启用
-            var rule = new LoggingRule(recordCode, LogLevel.Trace, fileTarget);
-            config.LoggingRules.Add(rule);
-            LogManager.Configuration = config;
-            Logger _Logger = LogManager.GetLogger(recordCode);
-            return _Logger;
+            lock (SyncRoot)
+            {
+                var current = LogManager.Configuration;
+                var config = current ?? new LoggingConfiguration();//配置对象
+                var targetName = "file_" + recordCode;
+                var fileTarget = config.FindTargetByName(targetName) as FileTarget;
+                var isNew = fileTarget == null;
+                if (isNew)
+                {
+                    fileTarget = new FileTarget();
+                    config.AddTarget(targetName, fileTarget);
+                }
+                //文件地址
+                fileTarget.FileName = $@"logs/{time.Value:yyyy-MM-dd}/{recordCode}.log";
+                //内容结构
+                fileTarget.Layout = @"[${date:format=MM-dd HH\:mm\:ss}][${level}] ${message} ${exception:format=ShortType,Message,StackTrace}";
+                //文件编码
+                fileTarget.Encoding = Encoding.UTF8;
+                //配置启用
+                if (isNew)
+                {
+                    var rule = new LoggingRule(recordCode, LogLevel.Trace, fileTarget);
+                    config.LoggingRules.Add(rule);
+                }
+                if (current == null)
+                {
+                    LogManager.Configuration = config;
+                }
+                else
+                {
+                    LogManager.ReconfigExistingLoggers();
+                }
+                Logger _Logger = LogManager.GetLogger(recordCode);
+                return _Logger;
+            }
         }
+
+        private static readonly object SyncRoot = new object();
 
         public static Logger Logger = LogManager.GetCurrentClassLogger();
     }
