@@ -58,7 +58,7 @@ namespace Lottery.ThridPlatform.Platforms.BaiSheng.Api
                     throw new Exception(response.InnerMessage);
                 }
 
-                var returnResp = JsonConvert.DeserializeObject<Response<string>>(returnString);
+                var returnResp = JsonConvert.DeserializeObject<Response<object>>(returnString);
                 if (returnResp == null)
                 {
                     response.InnerMessage = "返回的json数据为空";
