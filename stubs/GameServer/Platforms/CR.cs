@@ -73,10 +73,10 @@ namespace GameServer.Platforms
             }
         }
 
-        /// <summary>The common fields and the call's own; a failure still carries moneydata and transdata, which the client reads.</summary>
+        /// <summary>The common fields and the call's own.</summary>
         private static Reply Answer(string method, string code, string error, object fields)
         {
-            var reply = JsonSerializer.SerializeToElement(fields ?? new { moneydata = new { }, transdata = new object[0] }).EnumerateObject().ToDictionary(p => p.Name, p => (object)p.Value);
+            var reply = JsonSerializer.SerializeToElement(fields ?? new { }).EnumerateObject().ToDictionary(p => p.Name, p => (object)p.Value);
             reply["method"] = method;
             reply["respcode"] = code;
             reply["Error"] = error;

@@ -127,7 +127,10 @@ using Lottery.ThridPlatform.Platforms.CR.Checker;
 
             var output = new DepositOutput();
             output.SetCRResp(crResult.Value.responeid, crResult.Value.respcode, crResult.Value.Error);
-            output.CRRecordCode = crResult.Value.moneydata.recid;
+            if (crResult.Value.moneydata != null)
+            {
+                output.CRRecordCode = crResult.Value.moneydata.recid;
+            }
 
             result.SetResult(crResult);
             result.Value = output;
@@ -176,7 +179,10 @@ using Lottery.ThridPlatform.Platforms.CR.Checker;
 
             var output = new WithdrawOutput();
             output.SetCRResp(crResult.Value.responeid, crResult.Value.respcode, crResult.Value.Error);
-            output.CRRecordCode = crResult.Value.moneydata.recid;
+            if (crResult.Value.moneydata != null)
+            {
+                output.CRRecordCode = crResult.Value.moneydata.recid;
+            }
 
             result.SetResult(crResult);
             result.Value = output;
@@ -225,17 +231,20 @@ using Lottery.ThridPlatform.Platforms.CR.Checker;
 
             var output = new ChkTransInfoOutput();
             output.SetCRResp(crResult.Value.responeid, crResult.Value.respcode, crResult.Value.Error);
-            output.Records = crResult.Value.transdata.Select
-            (
-                s => new TransDto 
-                {
-                    CRRecordCode = s.recid,
-                    CRRecordId = s.id,
-                    Pay = s.pay,
-                    Amount = s.gold,
-                    Balance = s.paycash
-                }
-            ).ToArray();
+            if (crResult.Value.transdata != null)
+            {
+                output.Records = crResult.Value.transdata.Select
+                (
+                    s => new TransDto 
+                    {
+                        CRRecordCode = s.recid,
+                        CRRecordId = s.id,
+                        Pay = s.pay,
+                        Amount = s.gold,
+                        Balance = s.paycash
+                    }
+                ).ToArray();
+            }
             
             result.SetResult(crResult);
             result.Value = output;
