@@ -39,10 +39,6 @@ namespace Lottery.ThridPlatform.Util
                 }
             }
 
-            Type[] constructorTypes = new Type[0];
-            ConstructorInfo constructor = t.GetConstructor(constructorTypes);
-            object[] constructorParameters = new object[0];
-            object fromInstance = constructor.Invoke(constructorParameters);
             FieldInfo[] fieldInfo = t.GetFields();
             foreach (var item in fieldInfo)
             {
@@ -50,11 +46,11 @@ namespace Lottery.ThridPlatform.Util
                 {
                     if (isToLower)
                     {
-                        d.Add(item.Name.ToLower(), item.GetValue(fromInstance));
+                        d.Add(item.Name.ToLower(), item.GetValue(o));
                     }
                     else
                     {
-                        d.Add(item.Name, item.GetValue(fromInstance));
+                        d.Add(item.Name, item.GetValue(o));
                     }
                 }
             }
@@ -88,10 +84,6 @@ namespace Lottery.ThridPlatform.Util
                     }
                 }
             }
-            Type[] constructorTypes = new Type[0];
-            ConstructorInfo constructor = t.GetConstructor(constructorTypes);
-            object[] constructorParameters = new object[0];
-            object fromInstance = constructor.Invoke(constructorParameters);
             FieldInfo[] fieldInfo = t.GetFields();
             foreach (var item in fieldInfo)
             {
@@ -99,11 +91,11 @@ namespace Lottery.ThridPlatform.Util
                 {
                     if (isFirstToLower)
                     {
-                        d.Add(item.Name[0].ToString().ToLower() + item.Name.Substring(1), item.GetValue(fromInstance));
+                        d.Add(item.Name[0].ToString().ToLower() + item.Name.Substring(1), item.GetValue(o));
                     }
                     else
                     {
-                        d.Add(item.Name, item.GetValue(fromInstance));
+                        d.Add(item.Name, item.GetValue(o));
                     }
                 }
             }
