@@ -153,12 +153,9 @@ namespace Lottery.ThridPlatform.Platforms.KaiYuan
         private static string GetTimeStamp(DateTime time)
         {
             DateTime dt = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
-            DateTime localTime = TimeZoneInfo.ConvertTimeToUtc(dt, TimeZoneInfo.Utc);
 
             // 执行转换
-            DateTime localTime2 = TimeZoneInfo.ConvertTime(localTime, TimeZoneInfo.Local);
-
-            var value  = Convert.ToInt64((time - localTime2).TotalMilliseconds).ToString();
+            var value  = Convert.ToInt64((time.ToUniversalTime() - dt).TotalMilliseconds).ToString();
             return value;
         }
     }
