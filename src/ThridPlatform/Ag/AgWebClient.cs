@@ -1,9 +1,10 @@
 namespace Lottery.ThridPlatform.Platforms.Ag
 {
+    using System.IO;
     using System.Net;
+    using System.Xml.Serialization;
     using Crypto;
     using Lottery.Lib.Extentions;
-    using Newtonsoft.Json;
 
     internal class AgWebClient : WebClient
     {
@@ -26,7 +27,7 @@ namespace Lottery.ThridPlatform.Platforms.Ag
                 result.InnerMessage = "ag未返回数据";
                 return result;
             }
-            result.AgResponse = JsonConvert.DeserializeObject<AgResponse>(response);
+            result.AgResponse = (AgResponse)new XmlSerializer(typeof(AgResponse)).Deserialize(new StringReader(response));
             return result;
         }
     }

@@ -1,9 +1,10 @@
 // Stand-in for the AG server (all ten AgPlatformType share it): GET /doBusiness.do?params=<uppercase hex of DES-CBC
-// over k=v pairs joined by /\\/>&key=<md5>; JSON replies {info, msg}, info "0" = success (gb: info = the balance).
+// over k=v pairs joined by /\\/>&key=<md5>; XML replies <result><info/><msg/></result>, info "0" = success (gb: info = the balance).
 using System.Collections.Concurrent;
 using System.Globalization;
 using System.Security.Cryptography;
 using System.Text;
+using System.Xml.Linq;
 
 namespace GameServer.Platforms
 {
@@ -73,6 +74,6 @@ namespace GameServer.Platforms
             }
         }
 
-        private static Reply Answer(string info, string msg) => Reply.Json(new { info, msg });
+        private static Reply Answer(string info, string msg) => Reply.Text(new XElement("result", new XElement("info", info), new XElement("msg", msg)).ToString(), "text/xml; charset=utf-8");
     }
 }
