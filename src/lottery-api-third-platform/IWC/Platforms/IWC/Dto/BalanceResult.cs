@@ -15,10 +15,12 @@ namespace Lottery.ThridPlatform.Platforms.IWC.Dto
         /// <summary>
         /// 会员账号
         /// </summary>
+        [System.Xml.Serialization.XmlElement("account")]
         public string Account { get; set; }
         /// <summary>
         /// 账户余额（小数点2位）
         /// </summary>
+        [System.Xml.Serialization.XmlElement("balance")]
         public decimal Balance { get; set; }
     }
 }
