@@ -1,3 +1,5 @@
+using System.Xml.Serialization;
+
 namespace Lottery.ThridPlatform.Platforms.IWC.Dto
 {
     /// <summary>
@@ -34,31 +36,56 @@ namespace Lottery.ThridPlatform.Platforms.IWC.Dto
     /// </summary>
     public class Bet
     {
+        [XmlElement("betid")]
         public long BetID { get; set; }                   //  注单編碼
+        [XmlElement("account")]
         public string Account { get; set; }                 //  會員帳號
+        [XmlElement("betamount")]
         public decimal BetAmount { get; set; }               //  下注金額
+        [XmlElement("betodd")]
         public decimal BetOdd { get; set; }                   //  投注的水位
+        [XmlElement("win")]
         public decimal Win { get; set; }                       //  派彩金額
+        [XmlElement("comm")]
         public decimal Comm { get; set; }                      //  退水金額
+        [XmlElement("bettype")]
         public string BetType { get; set; }                  //  下注類型:SINGLE,PARLAY,FIRST...
+        [XmlElement("oddstyle")]
         public string OddStyle { get; set; }                //  玩法分類:SINGLE,DOUBLE,EURO
+        [XmlElement("hdp")]
         public decimal Hdp { get; set; }                       //  球頭
+        [XmlElement("betpos")]
         public string BetPos { get; set; }                   //  下注盤口:HDP RUN,ODD,EVEN
+        [XmlElement("live")]
         public int Live { get; set; }                      //  滾球 0-早盤 1-滾球
+        [XmlElement("betdate")]
         public string BetDate { get; set; }                 //  下注時間(北京時間)
+        [XmlElement("status")]
         public string Status { get; set; }                  //  派彩狀態RUNNING  等待結算。		WAIT       系统自动设置的状态, 此时游戏结果还未计算完成
 						 // DONE       结算完成 	BACK       取消注單		REJECT     暂不受理  RETURN     退款，未猜中則退還下注金額
+        [XmlElement("result")]
         public string Result { get; set; }                  //  派彩結果 (贏,輸,和局...)
+        [XmlElement("reportdate")]
         public string ReportDate { get; set; }               //  結帳日期(北京時間)
+        [XmlElement("sportname")]
         public string SportName { get; set; }               //  体育项目 10001-车 10002-足 10003-羽 10004-4 10005-4 10006-网 10007-橄 10008-篮 10009-拳 10010-拳 10011-冰 10012-赛 10013-乒 10014-排 10015-台 10016-排 10017-斯 10018-棒 10019-高 10020-手10021-台 10022-沙 10023-曲 10024-电 10025-国 10026-橄 10027-彩 10028-英 10029-印
+        [XmlElement("leagueid")]
         public int LeagueID { get; set; }               //  比賽聯盟編號
+        [XmlElement("homeid")]
         public int HomeID { get; set; }                  //  主隊編號
+        [XmlElement("awayid")]
         public int AwayID { get; set; }                  //  客隊編號
+        [XmlElement("betscore")]
         public string BetScore { get; set; }               // 下注時比赛比分
+        [XmlElement("matchdate")]
         public string MatchDate { get; set; }              //  比賽時間(北京時間)
+        [XmlElement("betip")]
         public string BetIP { get; set; }                   //  会员投注IP
+        [XmlElement("matchid")]
         public int MatchID { get; set; }                //  比賽編號
+        [XmlElement("updatetime")]
         public string UpdateTime { get; set; }               //  更新時間(北京時間)
+        [XmlElement("outlevel")]
         public string OutLevel { get; set; }                 //  投注未结算时的剩余赔付额度
     }
 }
