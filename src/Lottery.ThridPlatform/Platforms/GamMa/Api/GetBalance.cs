@@ -35,7 +35,7 @@ namespace Lottery.ThridPlatform.Platforms.GamMa.Api
             }
             try
             {
-                string c = "{\"t\":\"" + Model.T + "\",\"m\":\"" + Model.M + "\",\"c\":{\"Account\":\"" + Model.Account + "\"}}";
+                string c = "{\"t\":\"" + Model.T + "\",\"m\":\"" + Model.M + "\",\"c\":{\"Account\":" + JsonConvert.ToString(Model.Account ?? "") + "}}";
 
                 string content1 = Get(Model.Timestamp, c, "", "5", "application/x-www-form-urlencoded;charset=utf-8");
                 if (content1.IsNullOrWhiteSpace())

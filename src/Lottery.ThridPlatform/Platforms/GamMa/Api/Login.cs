@@ -32,7 +32,7 @@ namespace Lottery.ThridPlatform.Platforms.GamMa.Api
             }
             try
             {  
-                string c = "{\"t\":\"" + Model.T + "\",\"m\":\"" + Model.M + "\",\"c\":{\"Account\":\"" + Model.Account + "\",\"Coin\":" + Model.Coin + ",\"IP\":\"" + Model.IP + "\",\"OrderID\":\"" + Model.OrderID + "\"}}";
+                string c = "{\"t\":\"" + Model.T + "\",\"m\":\"" + Model.M + "\",\"c\":{\"Account\":" + JsonConvert.ToString(Model.Account ?? "") + ",\"Coin\":" + Model.Coin + ",\"IP\":\"" + Model.IP + "\",\"OrderID\":" + JsonConvert.ToString(Model.OrderID ?? "") + "}}";
 
                 string content1= Get(Model.Timestamp, c, Model.Enter, "1", "application/x-www-form-urlencoded;charset=utf-8");
                 if (content1.IsNullOrWhiteSpace())

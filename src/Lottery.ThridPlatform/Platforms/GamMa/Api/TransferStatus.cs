@@ -37,7 +37,7 @@ namespace Lottery.ThridPlatform.Platforms.GamMa.Api
             }
             try
             {
-                string c = "{\"t\":\"" + Model.T + "\",\"m\":\"" + Model.M + "\",\"c\":{\"OrderID\":\"" + Model.OrderID + "\"}}";
+                string c = "{\"t\":\"" + Model.T + "\",\"m\":\"" + Model.M + "\",\"c\":{\"OrderID\":" + JsonConvert.ToString(Model.OrderID ?? "") + "}}";
 
                 string content1 = Get(Model.Timestamp, c, "", "3", "application/x-www-form-urlencoded;charset=utf-8");
                 if (content1.IsNullOrWhiteSpace())
