@@ -35,7 +35,7 @@ namespace Lottery.ThridPlatform.Platforms.Im2
         /// <summary>
         /// 配置信息检查器
         /// </summary>
-        protected override ISettingChecker SettingChecker => new ImSetting2Checker();
+        protected override ISettingChecker SettingChecker => new Im2SettingChecker();
 
         /// <summary>
         /// 注册玩家

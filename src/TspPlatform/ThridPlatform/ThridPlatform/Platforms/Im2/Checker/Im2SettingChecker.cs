@@ -3,7 +3,7 @@ using Lottery.ThridPlatform.Checker;
 
 namespace Lottery.ThridPlatform.Platforms.Im2.Checker
 {
-    internal class ImSetting2Checker : ISettingChecker
+    internal class Im2SettingChecker : ISettingChecker
     {
         public Result Check(ISettingModel model)
         {
