@@ -56,7 +56,7 @@ namespace Lottery.ThridPlatform.Sn
         public static string Decrypt(string str, string key)
         {
             byte[] keyArray = Encoding.UTF8.GetBytes(key);
-            byte[] toEncryptArray = Convert.FromBase64String(str);
+            byte[] toDecryptArray = Convert.FromBase64String(str);
 
             RijndaelManaged rm = new RijndaelManaged();
             rm.Key = keyArray;
@@ -64,14 +64,14 @@ namespace Lottery.ThridPlatform.Sn
             rm.Padding = PaddingMode.PKCS7;
 
             ICryptoTransform cTransform = rm.CreateDecryptor();
-            byte[] resultArray = cTransform.TransformFinalBlock(toEncryptArray, 0, toEncryptArray.Length);
+            byte[] resultArray = cTransform.TransformFinalBlock(toDecryptArray, 0, toDecryptArray.Length);
 
             return Encoding.UTF8.GetString(resultArray);
         }             
         public static string Decrypt(string str, string key, string iv, CipherMode model = CipherMode.CBC)
         {
             byte[] keyArray = Encoding.UTF8.GetBytes(key);
-            byte[] toEncryptArray = Convert.FromBase64String(str);
+            byte[] toDecryptArray = Convert.FromBase64String(str);
 
             RijndaelManaged rm = new RijndaelManaged();
             rm.Key = keyArray;
@@ -80,7 +80,7 @@ namespace Lottery.ThridPlatform.Sn
             rm.IV = Encoding.UTF8.GetBytes(iv);
 
             ICryptoTransform cTransform = rm.CreateDecryptor();
-            byte[] resultArray = cTransform.TransformFinalBlock(toEncryptArray, 0, toEncryptArray.Length);
+            byte[] resultArray = cTransform.TransformFinalBlock(toDecryptArray, 0, toDecryptArray.Length);
 
             return Encoding.UTF8.GetString(resultArray);
         }

@@ -50,8 +50,8 @@ namespace Lottery.ThridPlatform.Platforms.Ag
             {
                 throw new Exception("序列 必须传参");
             }
-            RegEx pwdRegex = new RegEx(@"\d+");
-            var billMatch = pwdRegex.Match(model.BillNo);
+            RegEx billNoRegex = new RegEx(@"\d+");
+            var billMatch = billNoRegex.Match(model.BillNo);
             if (!billMatch.Success)
             {
                 throw new Exception("序列 必须是由数字组成，且长度不能超出19位");

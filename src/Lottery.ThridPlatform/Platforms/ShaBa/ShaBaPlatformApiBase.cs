@@ -27,8 +27,8 @@ namespace Lottery.ThridPlatform.Platforms.ShaBa
         {
             var parameters = Mapper.ToDictionary(model, true, false).OrderBy(s => s.Key)
                 .ToDictionary(s => s.Key, v => v.Value);
-            var responseBody = JsonConvert.SerializeObject(parameters);
-            var paramsstring = AesSn.AesEncrypt(responseBody, Setting.AppKey.Substring(0, 16), Setting.AppKey.Substring(0, 16), CipherMode.CBC);
+            var requestJson = JsonConvert.SerializeObject(parameters);
+            var paramsstring = AesSn.AesEncrypt(requestJson, Setting.AppKey.Substring(0, 16), Setting.AppKey.Substring(0, 16), CipherMode.CBC);
             var postData = "appid=" + Setting.AppId + "&ver=" + Setting.Ver + "&params=" + HttpUtility.UrlEncode(paramsstring);
             var responseContent = HttpPost.Post(Url, postData, Setting.ProxyEnable, Setting.ProxyIp, Setting.ProxyPort, "application/x-www-form-urlencoded", "utf-8");
             return responseContent;

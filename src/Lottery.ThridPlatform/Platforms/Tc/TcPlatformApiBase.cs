@@ -34,11 +34,11 @@ namespace Lottery.ThridPlatform.Platforms.Tc
         {
             DESCrypt des = new DESCrypt(Setting.DesKey);
             string parmstr = des.encrypt(parastr);
-            var check = HashUtil.sha256(parmstr + Setting.Sha256Key);
+            var sign = HashUtil.sha256(parmstr + Setting.Sha256Key);
 
             var postData = $"merchant_code={HttpUtility.UrlEncode(Setting.MerchantCode)}" +
             $"&params={HttpUtility.UrlEncode(parmstr)}" +
-            $"&sign={HttpUtility.UrlEncode(check)}";
+            $"&sign={HttpUtility.UrlEncode(sign)}";
 
             var resp = global::Lottery.Api.Http.HttpPost.Post(
                 Url,

@@ -40,11 +40,11 @@ namespace Lottery.ThridPlatform.Platforms.KaiXuan.Api
         /// <returns>响应内容</returns>
         public string Get(string timestamp,string param)
         {
-            string paramMd5 = AesSn.AesEncrypt(param, Setting.DESKey);
+            string encryptedParam = AesSn.AesEncrypt(param, Setting.DESKey);
             string keyMd5 = Md5Sn.Md5Encrypt(Setting.Agent + timestamp + Setting.MD5Key);
             string queryString = "agent=" + Setting.Agent +
                                  "&timestamp=" + timestamp +
-                                 "&param=" + paramMd5 +
+                                 "&param=" + encryptedParam +
                                  "&key=" + keyMd5;
             string getResult = Http.Get(Url, queryString, Setting.ProxyEnable, Setting.ProxyIp, Setting.ProxyPort, false, "application/x-www-form-urlencoded;charset=utf-8");
             return getResult;

@@ -12,18 +12,18 @@ namespace Lottery.ThridPlatform.Platforms.ShaBa.Checker
         {
             var result = new Result();
             
-            var _multiAccountNo = model as TransferRequest;
-            if(_multiAccountNo == null)
+            var _model = model as TransferRequest;
+            if(_model == null)
             {
                 result.InnerMessage = "登录信息不可为空";
                 return result;
             }
 
-            result = new CheckRequest().Check(_multiAccountNo);
+            result = new CheckRequest().Check(_model);
             if (result.Code != Code.Success) return result;
             
 
-            if (_multiAccountNo.Orderid.IsNullOrWhiteSpace())
+            if (_model.Orderid.IsNullOrWhiteSpace())
             {
                 result.InnerMessage = "【交易单号】 必须传参";
                 return result;

@@ -36,8 +36,8 @@ namespace Lottery.ThridPlatform.Platforms.Ag.Checker
                 result.InnerMessage = "账号类型 传参错误，值必须为0或1";
                 return result;
             }
-            var isCurExist = Configs.CurrencyManager.CurrencyList.SingleOrDefault(t => t.Code == request.Cur);
-            if(isCurExist == null)
+            var currency = Configs.CurrencyManager.CurrencyList.SingleOrDefault(t => t.Code == request.Cur);
+            if(currency == null)
             {
                 result.InnerMessage = "币种编码：【" + request.Cur + "】 无效";
                 return result;

@@ -30,49 +30,49 @@ namespace Lottery.ThridPlatform.Platforms.GamMa
         /// </summary>
         public string Get(string timestamp, string param,String enter, string apiType, string contentType = "application/x-www-form-urlencoded;charset=utf-8")
         {
-            string Iv_8fjg2 = "8fjg2487ahoasjxi";
+            string iv = "8fjg2487ahoasjxi";
 
             //1:加密码参数param   aes(游戏桌id+localtion+(timestamp))
-            string aes_value = AesSn.AesEncryptByIV(param, Setting.AesKey, Iv_8fjg2);
+            string aes_value = AesSn.AesEncryptByIV(param, Setting.AesKey, iv);
 
             //计算验证字段
             //Md5(代理编号+时间戳+Md5Key)
             string md5Value = Md5Sn.Md5Encrypt(Setting.Agent + timestamp + Setting.Md5Key);
 
-            string ByModURL = string.Empty;
+            string queryString = string.Empty;
             //‘1’ 进入游戏
             if (apiType == "1")
             {
-                ByModURL = "agent=" + Setting.Agent + "&timestamp=" + timestamp + "&param=" + aes_value + "&key=" + md5Value + "&enter=" + enter;
+                queryString = "agent=" + Setting.Agent + "&timestamp=" + timestamp + "&param=" + aes_value + "&key=" + md5Value + "&enter=" + enter;
             }
             //‘2’ 转账
             if (apiType == "2")
             {
-                ByModURL = "agent=" + Setting.Agent + "&timestamp=" + timestamp + "&param=" + aes_value + "&key=" + md5Value;
+                queryString = "agent=" + Setting.Agent + "&timestamp=" + timestamp + "&param=" + aes_value + "&key=" + md5Value;
             }
             //‘3’ 查询转账状态
             if (apiType == "3")
             {
-                ByModURL = "agent=" + Setting.Agent + "&timestamp=" + timestamp + "&param=" + aes_value + "&key=" + md5Value;
+                queryString = "agent=" + Setting.Agent + "&timestamp=" + timestamp + "&param=" + aes_value + "&key=" + md5Value;
             }
             //‘4’ 离开下注桌
             if (apiType == "4")
             {
-                ByModURL = "agent=" + Setting.Agent + "&timestamp=" + timestamp + "&param=" + aes_value + "&key=" + md5Value + "&callback=" ;
+                queryString = "agent=" + Setting.Agent + "&timestamp=" + timestamp + "&param=" + aes_value + "&key=" + md5Value + "&callback=" ;
             }
             //‘5’ 查询余额
             if (apiType == "5")
             {
-                ByModURL = "agent=" + Setting.Agent + "&timestamp=" + timestamp + "&param=" + aes_value + "&key=" + md5Value;
+                queryString = "agent=" + Setting.Agent + "&timestamp=" + timestamp + "&param=" + aes_value + "&key=" + md5Value;
             }
 
             //‘6’ 计分来源:投注单
             if (apiType == "6")
             {
-                ByModURL = "agent=" + Setting.Agent + "&timestamp=" + timestamp + "&param=" + aes_value + "&key=" + md5Value;
+                queryString = "agent=" + Setting.Agent + "&timestamp=" + timestamp + "&param=" + aes_value + "&key=" + md5Value;
             }
 
-            HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(Url + "?" + ByModURL);
+            HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(Url + "?" + queryString);
             httpWebRequest.Method = "GET";
             httpWebRequest.ContentType = contentType;
             if (Setting.ProxyEnable && !string.IsNullOrWhiteSpace(Setting.ProxyIp))

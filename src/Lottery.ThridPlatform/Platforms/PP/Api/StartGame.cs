@@ -25,17 +25,17 @@ namespace Lottery.ThridPlatform.Platforms.PP.Api
                 { "country", Model.country }
             };
 
-            string confusion = "country=" + Model.country + "&externalPlayerId=" + Model.externalPlayerId + "&gameId=" + Model.gameId + "&language=" + Model.language;
+            string signStr = "country=" + Model.country + "&externalPlayerId=" + Model.externalPlayerId + "&gameId=" + Model.gameId + "&language=" + Model.language;
             if(!string.IsNullOrEmpty(Model.lobbyURL))
             {
                 //有大厅URL才处理
                 parms.Add("lobbyURL", Model.lobbyURL);
-                confusion += "&lobbyURL=" + Model.lobbyURL;
+                signStr += "&lobbyURL=" + Model.lobbyURL;
             }
-            confusion += "&secureLogin=" + Model.secureLogin + Setting.SecretKey;
+            signStr += "&secureLogin=" + Model.secureLogin + Setting.SecretKey;
 
             // 生成MD5哈希
-            Model.hash = Md5Sn.Md5Encrypt(confusion).ToLower();
+            Model.hash = Md5Sn.Md5Encrypt(signStr).ToLower();
             parms.Add("hash", Model.hash);
 
             // 构建请求URL

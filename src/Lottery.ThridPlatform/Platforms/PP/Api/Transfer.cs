@@ -15,10 +15,10 @@ namespace Lottery.ThridPlatform.Platforms.PP.Api
         {
             var res = new Result<TransferResp>();
 
-            string confusion = $"amount={Model.amount}&externalPlayerId={Model.externalPlayerId}&externalTransactionId={Model.externalTransactionId}&secureLogin={Model.secureLogin}{Setting.SecretKey}";
+            string signStr = $"amount={Model.amount}&externalPlayerId={Model.externalPlayerId}&externalTransactionId={Model.externalTransactionId}&secureLogin={Model.secureLogin}{Setting.SecretKey}";
 
             // 生成MD5哈希
-            Model.hash = Md5Sn.Md5Encrypt(confusion).ToLower();
+            Model.hash = Md5Sn.Md5Encrypt(signStr).ToLower();
 
             // 构建请求URL
             string url = Setting.ApiUrl + "/balance/transfer/";

@@ -34,9 +34,9 @@ namespace Lottery.ThridPlatform.Platforms.Tc.Crypto
 
             HashAlgorithm sha256 = new SHA256CryptoServiceProvider();
             byte[] hashValue = sha256.ComputeHash(Encoding.UTF8.GetBytes(input));
-            string newPass = BitConverter.ToString(hashValue).Replace("-", "").ToLower();
+            string hashHex = BitConverter.ToString(hashValue).Replace("-", "").ToLower();
 
-            return newPass;
+            return hashHex;
         }
     }
 }

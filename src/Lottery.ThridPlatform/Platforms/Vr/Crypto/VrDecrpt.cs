@@ -21,8 +21,8 @@ namespace Lottery.ThridPlatform.Platforms.Vr.Crypto
             m.Key = key;
             m.Mode = CipherMode.ECB;
             m.Padding = PaddingMode.PKCS7;
-            var encryptor = m.CreateDecryptor();
-            var decrypted = encryptor.TransformFinalBlock(bytes, 0, bytes.Length);
+            var decryptor = m.CreateDecryptor();
+            var decrypted = decryptor.TransformFinalBlock(bytes, 0, bytes.Length);
             return Encoding.UTF8.GetString(decrypted);
         }
     }

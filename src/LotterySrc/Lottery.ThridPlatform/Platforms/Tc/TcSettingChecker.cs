@@ -16,29 +16,29 @@ namespace Lottery.ThridPlatform.Platforms.Tc
             }
             else
             {
-                var agSetting = model as TcSettings;
+                var setting = model as TcSettings;
 
-                if (agSetting == null)
+                if (setting == null)
                 {
                     result.InnerMessage = "配置信息不可为空";
                 }
-                else if (!agSetting.Enable)
+                else if (!setting.Enable)
                 {
                     result.InnerMessage = "【tc接入】 未开启";
                 }
-                else if (string.IsNullOrWhiteSpace(agSetting.ApiUrl))
+                else if (string.IsNullOrWhiteSpace(setting.ApiUrl))
                 {
                     result.InnerMessage = "【接口地址】 必须传参";
                 }
-                else if (string.IsNullOrWhiteSpace(agSetting.DesKey))
+                else if (string.IsNullOrWhiteSpace(setting.DesKey))
                 {
                     result.InnerMessage = "【DES Key】 必须传参";
                 }
-                else if (string.IsNullOrWhiteSpace(agSetting.MerchantCode))
+                else if (string.IsNullOrWhiteSpace(setting.MerchantCode))
                 {
                     result.InnerMessage = "【商户号】 必须传参";
                 }
-                else if (string.IsNullOrWhiteSpace(agSetting.Sha256Key))
+                else if (string.IsNullOrWhiteSpace(setting.Sha256Key))
                 {
                     result.InnerMessage = "【SHA256 Key】 必须传参";
                 }

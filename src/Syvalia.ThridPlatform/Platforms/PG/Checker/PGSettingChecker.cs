@@ -9,10 +9,10 @@ namespace Lottery.ThridPlatform.Platforms.PG.Checker  {
             if (model == null) {
                 result.InnerMessage = "PG参数没有传参";
             } else {
-                if (!(model is PGSetting awcSetting)) {
+                if (!(model is PGSetting setting)) {
                     result.InnerMessage = "配置信息不可为空";
                 } else {
-                    if (!awcSetting.Enable) {
+                    if (!setting.Enable) {
                         result.InnerMessage = "【PG电子】 未开启";
                     } else {
                         result.SetCode (Lottery.Lib.Response.Code.Success);

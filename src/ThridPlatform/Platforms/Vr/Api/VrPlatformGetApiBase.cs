@@ -23,8 +23,8 @@ namespace Lottery.ThridPlatform.Platforms.Vr.Api
             {
                 var dict = Mapper.ToDictionary(this.Model, false, true);
                 var dict1 = SortedDictionary.ConvertValueToString(dict, false);
-                string json = string.Join("&", dict1.Where(t => !string.IsNullOrWhiteSpace(t.Value)).Select(s => s.Key + "=" + s.Value));
-                string data = WebUtility.UrlEncode(VrEncrypt.Encrypt(json));
+                string queryString = string.Join("&", dict1.Where(t => !string.IsNullOrWhiteSpace(t.Value)).Select(s => s.Key + "=" + s.Value));
+                string data = WebUtility.UrlEncode(VrEncrypt.Encrypt(queryString));
                 return data;
             }
         }

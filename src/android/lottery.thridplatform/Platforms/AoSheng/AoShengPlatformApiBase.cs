@@ -44,9 +44,9 @@ namespace Lottery.ThridPlatform.Platforms.AoSheng
         /// <param name="parastr">请求参数</param>
         public string Post(string parastr)
         {
-            string httpresult = "p=" + parastr + "&ak=" + Setting.AppKey;
-            string Feeds = HttpPost.Post(Url, httpresult, Setting.ProxyEnable, Setting.ProxyIp, Setting.ProxyPort, "application/x-www-form-urlencoded","utf-8");
-            return Feeds;
+            string postData = "p=" + parastr + "&ak=" + Setting.AppKey;
+            string response = HttpPost.Post(Url, postData, Setting.ProxyEnable, Setting.ProxyIp, Setting.ProxyPort, "application/x-www-form-urlencoded","utf-8");
+            return response;
         }
         #endregion
 

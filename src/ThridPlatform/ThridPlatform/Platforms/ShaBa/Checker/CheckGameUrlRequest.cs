@@ -10,17 +10,17 @@ namespace Lottery.ThridPlatform.Platforms.ShaBa.Checker
         public Result Check(IModel model)
         {
             var result = new Result();
-            var _multiAccountNo = model as GetGameUrlRequest;
-            if(_multiAccountNo == null)
+            var _model = model as GetGameUrlRequest;
+            if(_model == null)
             {
                 result.InnerMessage = "信息不可为空";
                 return result;
             }
 
-            result = new CheckRequest().Check(_multiAccountNo);
+            result = new CheckRequest().Check(_model);
             if (result.Code != Code.Success) return result;
 
-            if (_multiAccountNo.Device != 0 && _multiAccountNo.Device != 1)
+            if (_model.Device != 0 && _model.Device != 1)
             {
                 result.InnerMessage = "访问设备类型有误";
                 return result;
