@@ -28,7 +28,7 @@ namespace Lottery.ThridPlatform.Platforms.ShaBaNew.Api
             //参数问题，需要进行字段按A～Z排序！！（无需url_encode）
             var parameter = $"vendor_id={Model.Vendor_id}&start_date={Model.Start_date}&end_date={Model.End_date}&time_type={Model.Time_type}";
 
-            //step4：发送http请求
+            //发送http请求
             var response = Post(parameter);
             if (response.IsNullOrWhiteSpace())
             {

@@ -40,7 +40,7 @@ namespace Lottery.ThridPlatform.Platforms.ShaBaNew.Api
             //vendor_id,vendor_trans_id,wallet_id
             var parameter = $"vendor_id={Model.Vendor_id}&vendor_trans_id={Model.Vendor_trans_id}&wallet_id={Model.Wallet_id}";
 
-            //step4：发送http请求
+            //发送http请求
             var response = Post(parameter);
             if (response.IsNullOrWhiteSpace())
             {

@@ -34,7 +34,7 @@ namespace Lottery.ThridPlatform.Platforms.ShaBaNew.Api
             //参数问题，需要进行字段按A～Z排序！！（无需url_encode）
             var parameter = $"vendor_id={Model.Vendor_id}&vendor_member_id={Model.Vendor_member_id}&platform={Model.Platform}";
 
-            //step4：发送http请求
+            //发送http请求
             var response = Post(parameter);
             if (response.IsNullOrWhiteSpace())
             {

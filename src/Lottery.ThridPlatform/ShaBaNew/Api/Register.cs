@@ -35,7 +35,7 @@ namespace Lottery.ThridPlatform.Platforms.ShaBaNew.Api
             //vendor_id,vendor_member_id,operatorId,firstname,lastname,username,oddstype,currency,maxtransfer,mintransfer,custominfo1,custominfo2,custominfo3,custominfo4,custominfo5
             var parameter = $"vendor_id={Model.Vendor_id}&vendor_member_id={Model.Vendor_member_id}&operatorId={Model.OperatorId}&firstname={Model.Firstname}&lastname={Model.Lastname}&username={Model.Username}&oddstype={Model.Oddstype}&currency={Model.Currency}&maxtransfer={Model.Maxtransfer}&mintransfer={Model.Mintransfer}&custominfo1={Model.Custominfo1}&custominfo2={Model.Custominfo2}&custominfo3={Model.Custominfo3}&custominfo4={Model.Custominfo4}&custominfo5={Model.Custominfo5}";
 
-            //step4：发送http请求
+            //发送http请求
             var response = Post(parameter);
             if (response.IsNullOrWhiteSpace())
             {

@@ -42,7 +42,7 @@ namespace Lottery.ThridPlatform.Platforms.ShaBaNew.Api
             //参数问题，需要进行字段按A～Z排序！！（无需url_encode）
             var parameter = $"vendor_id={Model.Vendor_id}&vendor_member_id={Model.Vendor_member_id}&vendor_trans_id={Model.Vendor_trans_id}&amount={Model.Amount}&currency={Model.Currency}&direction={Model.Direction}&wallet_id={Model.Wallet_id}";
 
-            //step4：发送http请求
+            //发送http请求
             var response = Post(parameter);
             if (response.IsNullOrWhiteSpace())
             {
