@@ -76,7 +76,7 @@ namespace Lottery.ThridPlatform.Platforms.IWC.Api
             {
                 result.InnerMessage = "流水单号 必须传参";
             }
-            else if (Amount <= (decimal)0)
+            else if (Amount <= 0)
             {
                 result.InnerMessage = "转账金额 必须大于0";
             }

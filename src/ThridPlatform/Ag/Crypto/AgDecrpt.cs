@@ -27,7 +27,7 @@ namespace Lottery.ThridPlatform.Platforms.Ag.Crypto
             cryptoServiceProvider.Key = Encoding.ASCII.GetBytes(this._key);
             cryptoServiceProvider.IV = Encoding.ASCII.GetBytes(this._key);
             MemoryStream memoryStream = new MemoryStream();
-            CryptoStream cryptoStream = new CryptoStream((Stream)memoryStream, cryptoServiceProvider.CreateDecryptor(), CryptoStreamMode.Write);
+            CryptoStream cryptoStream = new CryptoStream(memoryStream, cryptoServiceProvider.CreateDecryptor(), CryptoStreamMode.Write);
             cryptoStream.Write(buffer, 0, buffer.Length);
             cryptoStream.FlushFinalBlock();
             return Encoding.UTF8.GetString(memoryStream.ToArray());

@@ -27,7 +27,7 @@ namespace Lottery.ThridPlatform.Platforms.Ag.Crypto
             StringBuilder stringBuilder = new StringBuilder();
             foreach (byte num in memoryStream.ToArray())
             {
-                stringBuilder.Append(string.Format("{0:X2}", (object)num));
+                stringBuilder.Append(string.Format("{0:X2}", num));
             }
             return stringBuilder.ToString();
         }

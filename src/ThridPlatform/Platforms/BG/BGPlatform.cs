@@ -37,12 +37,11 @@ namespace Lottery.ThridPlatform.Platforms.Bg
         /// <returns></returns>
         public virtual Lottery.Lib.Response.Result<Dto.RegisterResponse> Register(string userName)
         {
-            string tempId = Guid.NewGuid().ToString();
             var api = new LocalPlatform::Api.Register<Lottery.Lib.Response.Result<Dto.RegisterResponse>>(this.Setting)
             {
               Model =  new Dto.RegisterRequest()
               {
-                    Random = tempId,
+                    Random = Guid.NewGuid().ToString(),
                     Sn = this.Setting.Sn,
                     LoginId = userName,
                     Nickname = userName,

@@ -48,7 +48,6 @@ namespace Lottery.ThridPlatform.Platforms.Tc.Crypto
         {
             try
             {
-                byte[] originalByte = value;
                 byte[] keyBytes = Encoding.UTF8.GetBytes(key);
 
                 DESCryptoServiceProvider desCSP = new DESCryptoServiceProvider();
@@ -56,7 +55,7 @@ namespace Lottery.ThridPlatform.Platforms.Tc.Crypto
                 desCSP.Mode = CipherMode.ECB;
                 desCSP.Padding = PaddingMode.PKCS7;
                 ICryptoTransform icf = desCSP.CreateEncryptor();
-                byte[] value1 = icf.TransformFinalBlock(originalByte, 0, originalByte.Length);
+                byte[] value1 = icf.TransformFinalBlock(value, 0, value.Length);
                 desCSP.Clear();
 
                 return Convert.ToBase64String(value1, 0, value1.Length);
