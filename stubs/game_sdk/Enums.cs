@@ -1,5 +1,5 @@
 // Stand-in for the OB vendor SDK (game_sdk), which cannot be had here; written from the callers in
-// src/Lottery/Lottery.ThridPlatform/Platforms/Ob/Api, which fill these enums by Enum.Parse from setting strings.
+// src/Lottery.ThridPlatform/Platforms/Ob/Api, which fill these enums by Enum.Parse from setting strings.
 namespace game_sdk.enums
 {
     /// <summary>

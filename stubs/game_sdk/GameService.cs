@@ -1,5 +1,5 @@
 // Stand-in for the OB vendor SDK (game_sdk), which cannot be had here; written from the callers in
-// src/Lottery/Lottery.ThridPlatform/Platforms/Ob/Api/*.cs, not from the vendor's SDK.
+// src/Lottery.ThridPlatform/Platforms/Ob/Api/*.cs, not from the vendor's SDK.
 using System;
 using System.IO;
 using System.Net.Http;

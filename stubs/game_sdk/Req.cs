@@ -1,5 +1,5 @@
 // Stand-in for the OB vendor SDK (game_sdk), which cannot be had here; written from the members that
-// the callers (src/Lottery/Lottery.ThridPlatform/Platforms/Ob/Api/*.cs) set.
+// the callers (src/Lottery.ThridPlatform/Platforms/Ob/Api/*.cs) set.
 using game_sdk.enums;
 using Newtonsoft.Json;
 
