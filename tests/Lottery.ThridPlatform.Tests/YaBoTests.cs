@@ -80,6 +80,16 @@ namespace Lottery.ThridPlatform.Tests
         }
 
         [Fact]
+        public void Balances_KeepTheCents()
+        {
+            var name = NewPlayer(50);
+            fixture.Server.State.Transfer("YaBo", name, StandInFixture.NewName("win"), 12.5m, true, out _);
+            Assert.Equal(62.5m, platform.GetBalace(name, "pw", "1.2.3.4").Value.Data.Balance);
+            Assert.Equal(32.5m, platform.TransferOut(name, "pw", 30, StandInFixture.NewName("o"), "1.2.3.4").Value.Data.Balance);
+            Assert.Equal(42.5m, platform.TransferIn(name, "pw", 10, StandInFixture.NewName("o"), "1.2.3.4").Value.Data.Balance);
+        }
+
+        [Fact]
         public void GetGameOrders_ReturnsRecordsInRange()
         {
             var time = new DateTime(2004, 6, 7, 10, 0, 0);

@@ -34,7 +34,7 @@ namespace GameServer.Platforms
                     var outcome = state.Transfer(Name, S("userName"), S("orderNo"), Math.Abs(amount), deposit, out var order);
                     return outcome switch
                     {
-                        TransferOutcome.Done => Ok(deposit ? new { transferIn = amount, balance = (int)order.After } : new { transferOut = amount, balance = (int)order.After }),
+                        TransferOutcome.Done => Ok(deposit ? new { transferIn = amount, balance = order.After } : new { transferOut = amount, balance = order.After }),
                         TransferOutcome.UnknownPlayer => Error("1005", "会员不存在"),
                         TransferOutcome.NotEnoughBalance => Error("1006", "余额不足"),
                         _ => Error("1007", "订单号重复")
@@ -44,7 +44,7 @@ namespace GameServer.Platforms
                     return found == null ? Error("1008", "订单不存在") : Ok(new { status = 1, money = (int)found.Amount, orderId = found.Id, type = found.Deposit ? "transferIn" : "transferOut" });
                 case "/queryBalance":
                     var balance = state.Balance(Name, S("memberId"));
-                    return balance == null ? Error("1005", "会员不存在") : Ok(new { balance = (int)balance });
+                    return balance == null ? Error("1005", "会员不存在") : Ok(new { balance });
                 case "/queryGameOrders":
                     var begin = json.GetProperty("beginTime").GetInt64();
                     var end = json.GetProperty("endTime").GetInt64();

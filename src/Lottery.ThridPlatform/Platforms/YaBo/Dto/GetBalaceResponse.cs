@@ -9,6 +9,6 @@ namespace Lottery.ThridPlatform.Platforms.YaBo.Dto
         /// 会员中心余额,
         /// 精确到小数后两位
         /// </summary>
-        public int Balance { get; set; }
+        public decimal Balance { get; set; }
     }
 }

@@ -13,6 +13,6 @@ namespace Lottery.ThridPlatform.Platforms.YaBo.Dto
         /// <summary>
         /// 平台的余额
         /// </summary>
-        public int Balance { get; set; }
+        public decimal Balance { get; set; }
     }
 }
